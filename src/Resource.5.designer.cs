@@ -15,7 +15,7 @@ namespace BriteRio {
 			}
 		}
 		
-		public class Id {
+		public partial class Id {
 			
 			// aapt resource value: 0x7f0f0054
 			public const int ALT = 2131689556;

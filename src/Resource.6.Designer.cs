@@ -5,7 +5,7 @@ namespace BriteRio
 	public partial class Resource
 	{
 		
-		public class Layout
+		public partial class Layout
 		{
 			
 			public const int abc_action_bar_title_item = 2130968576;
@@ -358,7 +358,7 @@ namespace BriteRio
 			}
 		}
 		
-		public class Menu
+		public partial class Menu
 		{
 			
 			public const int Add_Menu = 2131886080;
@@ -429,7 +429,7 @@ namespace BriteRio
 			}
 		}
 		
-		public class String
+		public partial class String
 		{
 			
 			public const int Btn_CreateStory = 2131362026;

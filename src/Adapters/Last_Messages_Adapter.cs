@@ -29,7 +29,7 @@ using FFImageLoading.Views;
 using Refractored.Controls;
 using BriteRio.Resources.Activities.Tab;
 using BriteRio.Resources.Functions;
-using BriteRio.Resources.Functions.Classes;
+using static BriteRio.Resources.Functions.Classes;
 using CircleTransformation = FFImageLoading.Transformations.CircleTransformation;
 using TaskParameter = FFImageLoading.Work.TaskParameter;
 using Toast = Android.Widget.Toast;

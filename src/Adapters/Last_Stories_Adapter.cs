@@ -23,8 +23,8 @@ using FFImageLoading.Views;
 using FFImageLoading.Work;
 using Refractored.Controls;
 using BriteRio.Resources.Functions;
-using BriteRio.Resources.Functions.Classes;
-using BriteRio.Resources.Functions.IMethods;
+using static BriteRio.Resources.Functions.Classes;
+using static BriteRio.Resources.Functions.IMethods;
 
 namespace BriteRio.Adapters
 {

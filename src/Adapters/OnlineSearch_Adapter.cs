@@ -11,7 +11,7 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using BriteRio.Resources.Activities.DefaultUser;
 using BriteRio.Resources.Functions;
-using BriteRio.Resources.Functions.Classes;
+using static BriteRio.Resources.Functions.Classes;
 
 namespace BriteRio.Adapters
 {

@@ -26,8 +26,8 @@ using FFImageLoading;
 using FFImageLoading.Transformations;
 using FFImageLoading.Work;
 using BriteRio.Resources.Activities.DefaultUser;
-using BriteRio.Resources.Functions.Classes;
-using BriteRio.Resources.Functions.IMethods;
+using static BriteRio.Resources.Functions.Classes;
+using static BriteRio.Resources.Functions.IMethods;
 using Refractored.Controls;
 
 namespace BriteRio.Adapters

@@ -13,10 +13,6 @@ using MimeTypes;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
-using WoWonder.Activities.Call;
-using WoWonder.Classes;
-using WoWonder.Library.OneSignal;
-using WoWonderClient;
 
 namespace BriteRio.Resources.Functions
 {
@@ -106,7 +102,7 @@ namespace BriteRio.Resources.Functions
         {
             try
             {
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Get_Settings);
+                client.BaseUrl = new Uri(API_Get_Settings);
                 var request = new RestRequest();
                 request.AddParameter("windows_app_version", "v1.0", ParameterType.UrlSegment);
                 var cancellationTokenSource = new CancellationTokenSource();
@@ -167,7 +163,7 @@ namespace BriteRio.Resources.Functions
                 client = new RestClient();
                 client.BaseUrl = new Uri(Settings.WebsiteUrl);
 
-                request = new RestRequest(WoWonder_API.Current.URLS.API_User_Login, Method.POST);
+                request = new RestRequest(API_User_Login, Method.POST);
                 request.AddParameter("username", username);
                 request.AddParameter("password", password);
                 request.AddParameter("timezone", timezone);
@@ -195,7 +191,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_User_logout);
+                client.BaseUrl = new Uri(API_User_logout);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -234,7 +230,7 @@ namespace BriteRio.Resources.Functions
 
                 var request = new RestRequest();
 
-                request = new RestRequest(WoWonder_API.Current.URLS.API_user_registration, Method.POST);
+                request = new RestRequest(API_user_registration, Method.POST);
                 request.AddParameter("username", username);
                 request.AddParameter("password", password);
                 request.AddParameter("confirm_password", confirm_password);
@@ -275,7 +271,7 @@ namespace BriteRio.Resources.Functions
                         new KeyValuePair<string, string>("list_type", "all"),
                     });
 
-                    var response = await client.PostAsync(WoWonder_API.Current.URLS.API_Get_users_list, formContent);
+                    var response = await client.PostAsync(API_Get_users_list, formContent);
                     response.EnsureSuccessStatusCode();
                     var value = await response.Content.ReadAsStringAsync();
                     var json = JsonConvert.DeserializeObject<Dictionary<string, object>>(value);
@@ -303,7 +299,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Get_users_friends);
+                client.BaseUrl = new Uri(API_Get_users_friends);
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
                 request.AddParameter("user_profile_id", User_id);
@@ -339,7 +335,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Get_user_data);
+                client.BaseUrl = new Uri(API_Get_user_data);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -372,7 +368,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 HttpClient client = new HttpClient();
-                client.BaseAddress = new Uri(WoWonder_API.Current.URLS.API_Get_Story_Request);
+                client.BaseAddress = new Uri(API_Get_Story_Request);
                 var formContent = new FormUrlEncodedContent(new[]
                 {
                         new KeyValuePair<string, string>("user_id", User_id),
@@ -380,7 +376,7 @@ namespace BriteRio.Resources.Functions
                     });
 
 
-                var response = await client.PostAsync(WoWonder_API.Current.URLS.API_Get_Story_Request, formContent);
+                var response = await client.PostAsync(API_Get_Story_Request, formContent);
                 var value = await response.Content.ReadAsStringAsync();
                 var json = JsonConvert.DeserializeObject<Dictionary<string, object>>(value);
                 string api_status = json["api_status"].ToString();
@@ -408,7 +404,7 @@ namespace BriteRio.Resources.Functions
         {
             try
             {
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Follow_Users);
+                client.BaseUrl = new Uri(API_Follow_Users);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -439,7 +435,7 @@ namespace BriteRio.Resources.Functions
         {
             try
             {
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Get_search_Users);
+                client.BaseUrl = new Uri(API_Get_search_Users);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -476,7 +472,7 @@ namespace BriteRio.Resources.Functions
         {
             try
             {
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Get_blocked_Users);
+                client.BaseUrl = new Uri(API_Get_blocked_Users);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -509,7 +505,7 @@ namespace BriteRio.Resources.Functions
         {
             try
             {
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_block_Users);
+                client.BaseUrl = new Uri(API_block_Users);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -556,7 +552,7 @@ namespace BriteRio.Resources.Functions
                         new KeyValuePair<string, string>("s", Session),
                     });
 
-                    var response = await client.PostAsync(WoWonder_API.Current.URLS.API_Get_User_Messages, formContent);
+                    var response = await client.PostAsync(API_Get_User_Messages, formContent);
                     response.EnsureSuccessStatusCode();
                     var value = await response.Content.ReadAsStringAsync();
                     var json = JsonConvert.DeserializeObject<Dictionary<string, object>>(value);
@@ -601,7 +597,7 @@ namespace BriteRio.Resources.Functions
                         new KeyValuePair<string, string>("s", Session),
                     });
 
-                    var response = await client.PostAsync(WoWonder_API.Current.URLS.API_Sent_New_Message, formContent);
+                    var response = await client.PostAsync(API_Sent_New_Message, formContent);
                     response.EnsureSuccessStatusCode();
                     var value = await response.Content.ReadAsStringAsync();
                     var json = JsonConvert.DeserializeObject<Dictionary<string, object>>(value);
@@ -640,7 +636,7 @@ namespace BriteRio.Resources.Functions
                         new KeyValuePair<string, string>("s", Session),
                     });
 
-                    var response = await client.PostAsync(WoWonder_API.Current.URLS.API_Get_User_Messages, formContent);
+                    var response = await client.PostAsync(API_Get_User_Messages, formContent);
                     response.EnsureSuccessStatusCode();
                     var value = await response.Content.ReadAsStringAsync();
                     var json = JsonConvert.DeserializeObject<Dictionary<string, object>>(value);
@@ -674,7 +670,7 @@ namespace BriteRio.Resources.Functions
                         new KeyValuePair<string, string>("s", Session),
                     });
 
-                    var response = await client.PostAsync(WoWonder_API.Current.URLS.API_Get_User_Messages, formContent);
+                    var response = await client.PostAsync(API_Get_User_Messages, formContent);
                     response.EnsureSuccessStatusCode();
                     var value = await response.Content.ReadAsStringAsync();
                     var json = JsonConvert.DeserializeObject<Dictionary<string, object>>(value);
@@ -709,7 +705,7 @@ namespace BriteRio.Resources.Functions
                         new KeyValuePair<string, string>("s", Session),
                     });
 
-                    var response = await client.PostAsync(WoWonder_API.Current.URLS.API_Delete_Message, formContent);
+                    var response = await client.PostAsync(API_Delete_Message, formContent);
                     response.EnsureSuccessStatusCode();
                     var value = await response.Content.ReadAsStringAsync();
                     var json = JsonConvert.DeserializeObject<Dictionary<string, object>>(value);
@@ -735,7 +731,7 @@ namespace BriteRio.Resources.Functions
         {
             try
             {
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_UpdateData_myProfile);
+                client.BaseUrl = new Uri(API_UpdateData_myProfile);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -767,7 +763,7 @@ namespace BriteRio.Resources.Functions
         {
             try
             {
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_update_user_data);
+                client.BaseUrl = new Uri(API_update_user_data);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -813,7 +809,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Change_color);
+                client.BaseUrl = new Uri(API_Change_color);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -846,7 +842,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_ForgetPassword);
+                client.BaseUrl = new Uri(API_ForgetPassword);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("email", Email);
@@ -885,7 +881,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Delete_Story);
+                client.BaseUrl = new Uri(API_Delete_Story);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -921,7 +917,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Send_Video_Call_Answer);
+                client.BaseUrl = new Uri(API_Send_Video_Call_Answer);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -957,7 +953,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Create_Video_Call_Answer);
+                client.BaseUrl = new Uri(API_Create_Video_Call_Answer);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -997,7 +993,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Check_For_Video_Answer);
+                client.BaseUrl = new Uri(API_Check_For_Video_Answer);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -1032,7 +1028,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Send_Audio_Call_Answer);
+                client.BaseUrl = new Uri(API_Send_Audio_Call_Answer);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -1068,7 +1064,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Create_Audio_Call_Answer);
+                client.BaseUrl = new Uri(API_Create_Audio_Call_Answer);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -1112,7 +1108,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Send_Agora_Call_Action);
+                client.BaseUrl = new Uri(API_Send_Agora_Call_Action);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -1140,7 +1136,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Check_For_Agora_Answer);
+                client.BaseUrl = new Uri(API_Check_For_Agora_Answer);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);
@@ -1173,7 +1169,7 @@ namespace BriteRio.Resources.Functions
             try
             {
                 client = new RestClient();
-                client.BaseUrl = new Uri(WoWonder_API.Current.URLS.API_Create_Agora_Call_Event);
+                client.BaseUrl = new Uri(API_Create_Agora_Call_Event);
 
                 var request = new RestRequest(Method.POST);
                 request.AddParameter("user_id", User_id);

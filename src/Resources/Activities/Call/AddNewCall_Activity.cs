@@ -12,8 +12,6 @@ using Newtonsoft.Json.Linq;
 using Android.Support.V7.Widget;
 using Android.Support.V7.Widget.Helper;
 using BriteRio.Adapters;
-using WoWonder.Frameworks.Agora;
-using WoWonder.Frameworks.Twilio;
 using BriteRio.Resources.Activities.DefaultUser;
 using BriteRio.Resources.Functions;
 using static BriteRio.Resources.Functions.Classes;

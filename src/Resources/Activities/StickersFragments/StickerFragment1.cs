@@ -19,7 +19,6 @@ using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
 using BriteRio.Adapters;
-using WoWonder.Helpers;
 using BriteRio.Resources.Functions;
 using Message = BriteRio.Resources.Functions.Classes.Message;
 

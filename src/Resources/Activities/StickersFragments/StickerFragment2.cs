@@ -15,7 +15,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using BriteRio.Adapters;
-using WoWonder.Helpers;
 using BriteRio.Resources.Functions;
 using Message = BriteRio.Resources.Functions.Classes.Message;
 
