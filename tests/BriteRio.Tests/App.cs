@@ -1,5 +1,6 @@
 // Starts the backend stand-in once for the test run, points the app's settings at it, and gives
 // each test a fresh device: a new data folder, an empty activity stack and empty shared lists.
+global using Xunit;
 using AndroidHost;
 using Backend;
 using BriteRio.Resources.Functions;
