@@ -139,7 +139,7 @@ namespace BriteRio.Resources.Functions
                 Session = IMethods.Fun_String.RandomString(70);
 
                 client = new RestClient();
-                client.BaseUrl = new Uri("http://ip-api.com/json/");
+                client.BaseUrl = new Uri(Settings.TimezoneUrl);
                 var request = new RestRequest();
 
                 request.AddParameter("somedata", username, ParameterType.UrlSegment);
