@@ -96,6 +96,9 @@ namespace AndroidHost
 
         public static void Post(Action action) => queue.Add(action);
 
+        /// <summary>The UI thread's context: async work started under it continues on the UI thread.</summary>
+        internal static SynchronizationContext UiSync => context;
+
         /// <summary>Runs posted work and async continuations on the calling thread, as the UI thread,
         /// until nothing is queued, no HTTP request is in flight and nothing came for quietMs.</summary>
         public static void Settle(int quietMs = 300, int maxMs = 30000)

@@ -24,6 +24,9 @@ namespace AndroidHost
             var words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) return null;
             var top = Host.Top;
+            // The command is the UI thread's work, so what it starts continues there too.
+            var previous = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(Host.UiSync);
             try
             {
                 switch (words[0])
@@ -64,6 +67,7 @@ namespace AndroidHost
             {
                 return "cannot " + line + ": " + e.Message;
             }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(previous); }
             Host.Settle();
             return null;
         }
