@@ -1,3 +1,6 @@
+/*
+ * Holds the views of one story row and turns a tap on the row into its view and position.
+ */
 using System;
 using Android.Support.V7.Widget;
 using Android.Views;
@@ -17,6 +20,20 @@ namespace BriteRio.Adapters
 
         public StoriesViewHolder(View itemView, string userId, Action<AdapterClickEvents> listener) : base(itemView)
         {
+            try
+            {
+                RelativeLayout_main = itemView.FindViewById<RelativeLayout>(Resource.Id.main);
+                Txt_Username = itemView.FindViewById<TextView>(Resource.Id.Txt_Username);
+                Txt_description = itemView.FindViewById<TextView>(Resource.Id.Txt_description);
+                Profile_indicator = itemView.FindViewById<CircleImageView>(Resource.Id.profile_indicator);
+                ProfileImageViewAsync = itemView.FindViewById<ImageViewAsync>(Resource.Id.ImageAvatar);
+
+                itemView.Click += (sender, e) => listener(new AdapterClickEvents { View = itemView, Position = AdapterPosition });
+            }
+            catch (Exception exception)
+            {
+                Console.WriteLine(exception);
+            }
         }
     }
 }
