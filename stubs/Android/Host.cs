@@ -4,7 +4,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using DiagnosticListener = System.Diagnostics.DiagnosticListener;
+using System.Diagnostics.Tracing;
 using Stopwatch = System.Diagnostics.Stopwatch;
 using System.IO;
 using System.Linq;
@@ -21,7 +21,7 @@ namespace AndroidHost
     {
         private static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         private static readonly UiContext context = new UiContext();
-        private static int httpInFlight;
+        private static int httpInFlight, asyncVoidPending;
         private static Assembly app;
         private static Dictionary<string, string> strings;
 
@@ -33,17 +33,21 @@ namespace AndroidHost
         public static Context AppContext { get; } = new Context();
         public static Activity Top => Stack.LastOrDefault(a => !a.IsFinishing);
 
-        static Host()
+        static Host() => new HttpWatch();
+
+        /// <summary>Counts the HTTP requests in flight, from the runtime's own HTTP events.</summary>
+        private sealed class HttpWatch : EventListener
         {
-            DiagnosticListener.AllListeners.Subscribe(new Observer<DiagnosticListener>(listener =>
+            protected override void OnEventSourceCreated(EventSource source)
             {
-                if (listener.Name == "HttpHandlerDiagnosticListener")
-                    listener.Subscribe(new Observer<KeyValuePair<string, object>>(e =>
-                    {
-                        if (e.Key.EndsWith(".Start")) Interlocked.Increment(ref httpInFlight);
-                        else if (e.Key.EndsWith(".Stop")) Interlocked.Decrement(ref httpInFlight);
-                    }), (name, a, b) => true);
-            }));
+                if (source.Name == "System.Net.Http") EnableEvents(source, EventLevel.Informational);
+            }
+
+            protected override void OnEventWritten(EventWrittenEventArgs e)
+            {
+                if (e.EventName == "RequestStart") Interlocked.Increment(ref httpInFlight);
+                else if (e.EventName == "RequestStop") Interlocked.Decrement(ref httpInFlight);
+            }
         }
 
         /// <summary>The app's assembly: the one holding a Resource class with a String kind.</summary>
@@ -97,7 +101,8 @@ namespace AndroidHost
         public static void Post(Action action) => queue.Add(action);
 
         /// <summary>Runs posted work and async continuations on the calling thread, as the UI thread,
-        /// until nothing is queued, no HTTP request is in flight and nothing came for quietMs.</summary>
+        /// until nothing is queued, no HTTP request is in flight and nothing came for quietMs (longer
+        /// while an async void handler has not finished).</summary>
         public static void Settle(int quietMs = 300, int maxMs = 30000)
         {
             var previous = SynchronizationContext.Current;
@@ -107,7 +112,8 @@ namespace AndroidHost
             {
                 while (watch.ElapsedMilliseconds < maxMs)
                 {
-                    if (queue.TryTake(out var action, Volatile.Read(ref httpInFlight) > 0 ? 50 : quietMs)) Run(action);
+                    var wait = Volatile.Read(ref httpInFlight) > 0 ? 50 : Volatile.Read(ref asyncVoidPending) > 0 ? Math.Max(quietMs, 1500) : quietMs;
+                    if (queue.TryTake(out var action, wait)) Run(action);
                     else if (Volatile.Read(ref httpInFlight) <= 0) break;
                 }
             }
@@ -124,15 +130,8 @@ namespace AndroidHost
         {
             public override void Post(SendOrPostCallback d, object state) => queue.Add(() => d(state));
             public override void Send(SendOrPostCallback d, object state) => d(state);
-        }
-
-        private sealed class Observer<T> : IObserver<T>
-        {
-            private readonly Action<T> next;
-            public Observer(Action<T> next) { this.next = next; }
-            public void OnCompleted() { }
-            public void OnError(Exception error) { }
-            public void OnNext(T value) => next(value);
+            public override void OperationStarted() => Interlocked.Increment(ref asyncVoidPending);
+            public override void OperationCompleted() => Interlocked.Decrement(ref asyncVoidPending);
         }
 
         // ---------------------------------------------------------------- activities
