@@ -18,8 +18,16 @@ namespace AndroidHost
     {
         public const string Help = "tap ID | tap LISTID ROW [ID] | longtap ... | type ID TEXT | menu ITEMID | search TEXT | submit TEXT | tab N | back | offline | online | screen | quit";
 
-        /// <summary>Runs one command, lets the UI thread settle and returns an error text or null.</summary>
+        /// <summary>Runs one command on the UI thread, lets it settle and returns an error text or null.</summary>
         public static string Run(string line)
+        {
+            string error = null;
+            Host.Post(() => error = Execute(line));
+            Host.Settle();
+            return error;
+        }
+
+        private static string Execute(string line)
         {
             var words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) return null;
@@ -64,7 +72,6 @@ namespace AndroidHost
             {
                 return "cannot " + line + ": " + e.Message;
             }
-            Host.Settle();
             return null;
         }
 
