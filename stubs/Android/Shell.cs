@@ -18,15 +18,20 @@ namespace AndroidHost
     {
         public const string Help = "tap ID | tap LISTID ROW [ID] | longtap ... | type ID TEXT | menu ITEMID | search TEXT | submit TEXT | tab N | back | offline | online | screen | quit";
 
-        /// <summary>Runs one command, lets the UI thread settle and returns an error text or null.</summary>
+        /// <summary>Runs one command on the UI thread, lets it settle and returns an error text or null.</summary>
         public static string Run(string line)
+        {
+            string error = null;
+            Host.Post(() => error = Execute(line));
+            Host.Settle();
+            return error;
+        }
+
+        private static string Execute(string line)
         {
             var words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) return null;
             var top = Host.Top;
-            // The command is the UI thread's work, so what it starts continues there too.
-            var previous = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(Host.UiSync);
             try
             {
                 switch (words[0])
@@ -67,8 +72,6 @@ namespace AndroidHost
             {
                 return "cannot " + line + ": " + e.Message;
             }
-            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(previous); }
-            Host.Settle();
             return null;
         }
 
