@@ -100,8 +100,6 @@ namespace AndroidHost
 
         public static void Post(Action action) => queue.Add(action);
 
-        /// <summary>The UI thread's context: async work started under it continues on the UI thread.</summary>
-
         /// <summary>Runs posted work and async continuations on the calling thread, as the UI thread,
         /// until nothing is queued, no HTTP request is in flight and nothing came for quietMs (longer
         /// while an async void handler has not finished).</summary>
