@@ -7,10 +7,6 @@ namespace BriteRio.Tests
 {
     public class ContactsTests
     {
-        // A starved thread pool delays the start of a request past the host's quiet wait, so Settle
-        // returned before the answer came; enough ready threads keep the first requests of a run prompt.
-        static ContactsTests() { ThreadPool.SetMinThreads(64, 64); }
-
         private static async Task<(string Name, string Id)> SignedIn((string Name, string Id) me, params (string Name, string Id)[] follow)
         {
             await App.SignIn(me);
