@@ -187,20 +187,27 @@ namespace AndroidHost
             return Build(Xml("layout/" + name + ".xml"), context);
         }
 
-        private static View Build(XElement element, Context context)
+        /// <summary>The view class a layout tag names: a full class name, or a plain widget name.</summary>
+        private static Type ViewType(string tag)
         {
             viewTypes ??= typeof(Host).Assembly.GetTypes().Where(t => typeof(View).IsAssignableFrom(t) && !t.IsAbstract)
                 .SelectMany(t => new[] { (t.FullName.ToLowerInvariant(), t), (t.Name.ToLowerInvariant(), t) })
                 .GroupBy(p => p.Item1).ToDictionary(g => g.Key, g => g.First().t);
-            var tag = element.Name.LocalName.ToLowerInvariant();
-            if (!viewTypes.TryGetValue(tag, out var type)) throw new InvalidOperationException("Unknown view " + element.Name.LocalName);
-            var view = (View)Activator.CreateInstance(type, context);
+            return viewTypes.TryGetValue(tag.ToLowerInvariant(), out var type) ? type : throw new InvalidOperationException("Unknown view " + tag);
+        }
+
+        /// <summary>The id an "@+id/name" or "@id/name" reference stands for.</summary>
+        private static int IdOf(string reference) => Id("Id", reference.Substring(reference.IndexOf('/') + 1));
+
+        private static View Build(XElement element, Context context)
+        {
+            var view = (View)Activator.CreateInstance(ViewType(element.Name.LocalName), context);
             foreach (var attribute in element.Attributes())
             {
                 var value = attribute.Value;
                 switch (attribute.Name.LocalName)
                 {
-                    case "id": view.Id = Id("Id", value.Substring(value.IndexOf('/') + 1)); break;
+                    case "id": view.Id = IdOf(value); break;
                     case "text": if (view is Android.Widget.TextView t) t.Text = Text(value); break;
                     case "hint": if (view is Android.Widget.TextView h) h.Hint = Text(value); break;
                     case "visibility": view.Visibility = Enum.Parse<ViewStates>(value, true); break;
@@ -217,10 +224,9 @@ namespace AndroidHost
             foreach (var item in Xml("menu/" + name + ".xml").Elements().Where(e => e.Name.LocalName == "item"))
             {
                 var attr = item.Attributes().ToDictionary(a => a.Name.LocalName, a => a.Value);
-                var menuItem = new Menu.Item(Id("Id", attr["id"].Substring(attr["id"].IndexOf('/') + 1)), Text(attr.GetValueOrDefault("title")));
+                var menuItem = new Menu.Item(IdOf(attr["id"]), Text(attr.GetValueOrDefault("title")));
                 if (attr.TryGetValue("actionViewClass", out var viewClass))
-                    menuItem.ActionView = (View)Activator.CreateInstance(viewTypes?.GetValueOrDefault(viewClass.ToLowerInvariant())
-                        ?? typeof(Host).Assembly.GetTypes().First(t => t.FullName.Equals(viewClass, StringComparison.OrdinalIgnoreCase)), (Context)Top ?? AppContext);
+                    menuItem.ActionView = (View)Activator.CreateInstance(ViewType(viewClass), (Context)Top ?? AppContext);
                 ((Menu)menu).Items.Add(menuItem);
             }
         }
