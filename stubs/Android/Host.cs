@@ -101,8 +101,8 @@ namespace AndroidHost
         public static void Post(Action action) => queue.Add(action);
 
         /// <summary>Runs posted work and async continuations on the calling thread, as the UI thread,
-        /// until nothing is queued, no HTTP request is in flight and nothing came for quietMs (longer
-        /// while an async void handler has not finished).</summary>
+        /// until nothing is queued, no HTTP request is in flight and nothing came for quietMs since the
+        /// last request ended (longer while an async void handler has not finished).</summary>
         public static void Settle(int quietMs = 300, int maxMs = 30000)
         {
             var previous = SynchronizationContext.Current;
@@ -112,9 +112,11 @@ namespace AndroidHost
             {
                 while (watch.ElapsedMilliseconds < maxMs)
                 {
-                    var wait = Volatile.Read(ref httpInFlight) > 0 ? 50 : Volatile.Read(ref asyncVoidPending) > 0 ? Math.Max(quietMs, 1500) : quietMs;
+                    var busy = Volatile.Read(ref httpInFlight) > 0;
+                    var wait = busy ? 50 : Volatile.Read(ref asyncVoidPending) > 0 ? Math.Max(quietMs, 1500) : quietMs;
                     if (queue.TryTake(out var action, wait)) Run(action);
-                    else if (Volatile.Read(ref httpInFlight) <= 0) break;
+                    // a request that ended during a short wait still owes its answer: wait quietly for it
+                    else if (!busy && Volatile.Read(ref httpInFlight) <= 0) break;
                 }
             }
             finally { SynchronizationContext.SetSynchronizationContext(previous); }
