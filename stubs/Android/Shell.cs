@@ -83,8 +83,18 @@ namespace AndroidHost
             return path.Length > 2 ? row.FindViewById(Host.Id("Id", path[2])) ?? throw new InvalidOperationException("no " + path[2] + " in that row") : row;
         }
 
-        public static View Find(Activity top, string idName) =>
-            top?.FindViewById(Host.Id("Id", idName)) ?? throw new InvalidOperationException("no view " + idName + " on this screen");
+        /// <summary>The first view with that id among those the screen shows, as a person sees them.</summary>
+        public static View Find(Activity top, string idName)
+        {
+            var id = Host.Id("Id", idName);
+            return Shown(top?.ContentView).FirstOrDefault(v => v.Id == id) ?? throw new InvalidOperationException("no view " + idName + " on this screen");
+        }
+
+        /// <summary>The visible views, and of a pager only its current page: what <see cref="Screen"/> prints.</summary>
+        private static IEnumerable<View> Shown(View view) =>
+            view == null || view.Visibility != ViewStates.Visible ? Enumerable.Empty<View>()
+            : new[] { view }.Concat(view is ViewPager pager ? Shown(pager.ChildCount > pager.CurrentItem ? pager.GetChildAt(pager.CurrentItem) : null)
+                : view is ViewGroup g ? g.Children.SelectMany(Shown) : Enumerable.Empty<View>());
 
         private static IEnumerable<View> All(View view) =>
             view == null ? Enumerable.Empty<View>() : new[] { view }.Concat(view is ViewGroup g ? g.Children.SelectMany(All) : Enumerable.Empty<View>());

@@ -65,10 +65,11 @@ namespace BriteRio.Tests
             var (me, other) = await OpenChat();
             var window = (ChatWindow_Activity)Host.Top;
             Assert.Contains("stickerRecylerview RecyclerView", App.Do("tap stickerButton"));
+            App.Do("tab 2");
             var screen = App.Do("tap stickerRecylerview 2");
             Assert.DoesNotContain("stickerRecylerview", screen);
             Assert.Equal("Closed", window.Chat_stickerButton.Tag.ToString());
-            Assert.Contains("ImageViewAsync ImageViewAsync <" + Stickers.StickerList1[2] + ">", screen);
+            Assert.Contains("ImageViewAsync ImageViewAsync <" + Stickers.StickerList3[2] + ">", screen);
             Assert.Equal(Language.Lbl_SendStickerFile, Last_Messages_Fragment.mAdapter.mUsers[0].M_text);
 
             // Pressing the button again closes the panel; offline a sticker still shows, with the message.
@@ -82,7 +83,7 @@ namespace BriteRio.Tests
 
             var onServer = (await ConversationOf(other, me.Id)).Last();
             Assert.Equal("left_sticker", onServer["type"].ToString());
-            Assert.Equal(Stickers.StickerList1[2], onServer["media"].ToString());
+            Assert.Equal(Stickers.StickerList3[2], onServer["media"].ToString());
         }
     }
 }

@@ -28,6 +28,7 @@ namespace BriteRio.Tests
 
             Assert.Contains("== UserContacts_Activity", App.Do("tap floatingActionButtonView"));
             App.Do("back");
+            App.Do("tab 2");
             Assert.Contains("== AddNewCall_Activity", App.Do("tap Add_button"));
         }
 
