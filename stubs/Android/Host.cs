@@ -101,8 +101,8 @@ namespace AndroidHost
         public static void Post(Action action) => queue.Add(action);
 
         /// <summary>Runs posted work and async continuations on the calling thread, as the UI thread,
-        /// until nothing is queued, no HTTP request is in flight and nothing came for quietMs since the
-        /// last request ended (longer while an async void handler has not finished).</summary>
+        /// until nothing is queued, nothing is <see cref="Busy"/> and nothing came for quietMs since the
+        /// last work ended (longer while an async void handler has not finished).</summary>
         public static void Settle(int quietMs = 300, int maxMs = 30000)
         {
             var previous = SynchronizationContext.Current;
@@ -112,15 +112,19 @@ namespace AndroidHost
             {
                 while (watch.ElapsedMilliseconds < maxMs)
                 {
-                    var busy = Volatile.Read(ref httpInFlight) > 0;
+                    var busy = Busy();
                     var wait = busy ? 50 : Volatile.Read(ref asyncVoidPending) > 0 ? Math.Max(quietMs, 1500) : quietMs;
                     if (queue.TryTake(out var action, wait)) Run(action);
-                    // a request that ended during a short wait still owes its answer: wait quietly for it
-                    else if (!busy && Volatile.Read(ref httpInFlight) <= 0) break;
+                    // work that ended during a short wait still owes its answer: wait quietly for it
+                    else if (!busy && !Busy()) break;
                 }
             }
             finally { SynchronizationContext.SetSynchronizationContext(previous); }
         }
+
+        /// <summary>An HTTP request is in flight, or work waits for a thread-pool thread (which a blocked
+        /// test thread can hold up on a cold process): what a command started is still under way.</summary>
+        private static bool Busy() => Volatile.Read(ref httpInFlight) > 0 || ThreadPool.PendingWorkItemCount > 0;
 
         private static void Run(Action action)
         {
