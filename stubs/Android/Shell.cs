@@ -92,9 +92,12 @@ namespace AndroidHost
 
         /// <summary>The visible views, and of a pager only its current page: what <see cref="Screen"/> prints.</summary>
         private static IEnumerable<View> Shown(View view) =>
-            view == null || view.Visibility != ViewStates.Visible ? Enumerable.Empty<View>()
-            : new[] { view }.Concat(view is ViewPager pager ? Shown(pager.ChildCount > pager.CurrentItem ? pager.GetChildAt(pager.CurrentItem) : null)
-                : view is ViewGroup g ? g.Children.SelectMany(Shown) : Enumerable.Empty<View>());
+            view == null || view.Visibility != ViewStates.Visible ? Enumerable.Empty<View>() : new[] { view }.Concat(ShownChildren(view).SelectMany(Shown));
+
+        /// <summary>A group's children, and of a pager only its current page.</summary>
+        private static IEnumerable<View> ShownChildren(View view) =>
+            view is ViewPager pager ? (pager.ChildCount > pager.CurrentItem ? new[] { pager.GetChildAt(pager.CurrentItem) } : Enumerable.Empty<View>())
+            : view is ViewGroup group ? group.Children : Enumerable.Empty<View>();
 
         private static IEnumerable<View> All(View view) =>
             view == null ? Enumerable.Empty<View>() : new[] { view }.Concat(view is ViewGroup g ? g.Children.SelectMany(All) : Enumerable.Empty<View>());
@@ -118,16 +121,11 @@ namespace AndroidHost
             var id = view.Id != 0 ? Host.Name("Id", view.Id) ?? view.Id.ToString() : null;
             var line = indent + (id != null ? id + " " : "") + view.GetType().Name + Describe(view);
             text.Append(line + "\n");
-            if (view is ViewPager pager)
+            var row = 0;
+            foreach (var child in ShownChildren(view))
             {
-                Print(pager.ChildCount > pager.CurrentItem ? pager.GetChildAt(pager.CurrentItem) : null, depth + 1, text);
-                return;
-            }
-            if (!(view is ViewGroup group)) return;
-            for (var i = 0; i < group.ChildCount; i++)
-            {
-                if (view is RecyclerView) text.Append(indent + "  row " + i + ":\n");
-                Print(group.GetChildAt(i), depth + (view is RecyclerView ? 2 : 1), text);
+                if (view is RecyclerView) text.Append(indent + "  row " + row++ + ":\n");
+                Print(child, depth + (view is RecyclerView ? 2 : 1), text);
             }
         }
 
