@@ -93,7 +93,7 @@ namespace BriteRio.Adapters
             /// </summary>
             public ObservableCollection<Users> mUsers;
             /// <summary>
-            /// Set to the position of the most recent bind; OnCreateViewHolder also reads it.
+            /// Set to the position of the most recent bind.
             /// </summary>
             public int _position;
             /// <summary>
@@ -387,7 +387,7 @@ namespace BriteRio.Adapters
                     // The row is inflated without attaching it to parent, as RecyclerView
                     // requires. On any failure this returns null.
                     View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.Sample_Last_Messages_View, parent, false);
-                    var recyclerHolder = new MessageViewHolder(itemView, mUsers[_position].user_id, OnClick, OnLongClick);
+                    var recyclerHolder = new MessageViewHolder(itemView, viewType.ToString(), OnClick, OnLongClick);
                     return recyclerHolder;
                 }
                 catch (Exception e)
@@ -417,7 +417,7 @@ namespace BriteRio.Adapters
                     mUsers.Insert(0, users);
 
                     NotifyItemInserted(mUsers.IndexOf(mUsers.First()));
-                    NotifyItemRangeInserted(0, mUsers.Count);
+                    NotifyItemRangeChanged(0, mUsers.Count);
                 }
                 catch (Exception e)
                 {
@@ -453,10 +453,10 @@ namespace BriteRio.Adapters
                     var removeIndex = mUsers.IndexOf(mUsers.Where(a => a.user_id == users.user_id).FirstOrDefault());
                     if (removeIndex != -1)
                     {
-                        mUsers.Remove(users);
+                        mUsers.RemoveAt(removeIndex);
                         NotifyItemRemoved(removeIndex);
 
-                        NotifyItemRangeRemoved(0, Last_Messages_Fragment.mAdapter.ItemCount);
+                        NotifyItemRangeChanged(0, ItemCount);
 
                         System.Threading.Thread.Sleep(500);
                     }
@@ -525,8 +525,7 @@ namespace BriteRio.Adapters
                 ItemLongClick?.Invoke(this, position);
             }
             /// <summary>
-            /// Returns the entry at position. If that indexing throws, the entry just before it is
-            /// returned instead.
+            /// Returns the entry at position, or null if there is none.
             /// </summary>
             public Users GetItem(int position)
             {
@@ -537,7 +536,7 @@ namespace BriteRio.Adapters
                 catch (Exception e)
                 {
                     Console.WriteLine(e);
-                    return mUsers[position - 1];
+                    return null;
                 }
             }
             /// <summary>

@@ -33,8 +33,7 @@ namespace BriteRio.Adapters
         private ObservableCollection<Userstories> StoriesList;
         public  static  RecyclerView Recylercontrol;
         /// <summary>
-        /// Position of the most recently bound row; OnCreateViewHolder reads it to choose the
-        /// user_id it gives a new holder.
+        /// Position of the most recently bound row.
         /// </summary>
         public int _position;
         public event EventHandler<AdapterClickEvents> OnItemClick;
@@ -51,9 +50,7 @@ namespace BriteRio.Adapters
             {
                 View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.LastestUsersStories, parent, false);
 
-                // _position starts at 0, so holders created before any bind get the first story's
-                // user_id. Later holders get the user_id of the row bound most recently.
-                StoriesViewHolder vh = new StoriesViewHolder(itemView, StoriesList[_position].user_id, OnClick);
+                StoriesViewHolder vh = new StoriesViewHolder(itemView, OnClick);
                 return vh;
             }
             catch (Exception e)
@@ -71,7 +68,6 @@ namespace BriteRio.Adapters
             {
                 var holder = viewHolder as StoriesViewHolder;
                 var item = StoriesList[position];
-                // Recorded here so OnCreateViewHolder can read it.
                 _position = position;
 
                 if (holder != null)
@@ -165,10 +161,8 @@ namespace BriteRio.Adapters
         {
             try
             {
-                // A story counts as already present when an existing Story_id contains the new id
-                // as a substring; for example a new "123" matches an existing "1234" and is not
-                // inserted.
-                var Foldersingle = StoriesList.Where(a => a.Story_id.Contains(Story.Story_id)).ToList();
+                // A story counts as already present when an existing Story_id equals the new id.
+                var Foldersingle = StoriesList.Where(a => a.Story_id == Story.Story_id).ToList();
                 if (Foldersingle.Count <= 0)
                 {
                     // Add the item
@@ -189,11 +183,11 @@ namespace BriteRio.Adapters
             try
             {
                 // Picks the rows whose ring colour contains the read colour, then the first one
-                // whose colour equals it exactly; only that row is redrawn.
+                // whose colour equals it exactly, else the first of them; only that row is redrawn.
                 var results = StoriesList.Where(a => a.Profile_indicator.Contains(Settings.Story_Read_Color)).ToList();
                 if (results.Count > 0)
                 {
-                    var Foldersingle = results.FirstOrDefault(a => a.Profile_indicator == Settings.Story_Read_Color);
+                    var Foldersingle = results.FirstOrDefault(a => a.Profile_indicator == Settings.Story_Read_Color) ?? results[0];
                     NotifyItemChanged(StoriesList.IndexOf(Foldersingle));
                 }
             }

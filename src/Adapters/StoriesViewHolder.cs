@@ -18,7 +18,7 @@ namespace BriteRio.Adapters
         public CircleImageView Profile_indicator { get; private set; }
         public ImageViewAsync ProfileImageViewAsync { get; private set; }
 
-        public StoriesViewHolder(View itemView, string userId, Action<AdapterClickEvents> listener) : base(itemView)
+        public StoriesViewHolder(View itemView, Action<AdapterClickEvents> listener) : base(itemView)
         {
             try
             {

@@ -197,12 +197,12 @@ namespace BriteRio.Adapters
                     // Order matters here. A value containing both "phone" and "web" shows the
                     // phone label. Other non-empty values are shown with a capital first letter,
                     // for example "android" becomes "Android". An empty value falls back to the
-                    // web label.
-                    if (item.user_platform.Contains("phone"))
+                    // web label, as does a null one.
+                    if (item.user_platform?.Contains("phone") == true)
                     {
                         holder.Txt_user_platform.Text = Resources.Functions.Language.Lbl_Phone;
                     }
-                    else if (item.user_platform.Contains("web"))
+                    else if (item.user_platform?.Contains("web") == true)
                     {
                         holder.Txt_user_platform.Text = Resources.Functions.Language.Lbl_Web;
                     }

@@ -1,9 +1,11 @@
 // The chat window: loading a conversation, sending a text and sending a sticker from the panel.
 using System.Collections.ObjectModel;
 using Android.Content;
+using Android.Support.V4.View;
 using AndroidHost;
 using BriteRio.Adapters;
 using BriteRio.Resources.Activities.ChatWindow;
+using BriteRio.Resources.Activities.StickersFragments;
 using BriteRio.Resources.Activities.Tab;
 using BriteRio.Resources.Functions;
 
@@ -77,7 +79,11 @@ namespace BriteRio.Tests
             Assert.DoesNotContain("stickerRecylerview", App.Do("tap stickerButton"));
             App.Do("offline");
             App.Do("tap stickerButton");
+            var pager = window.FindViewById<ViewPager>(Resource.Id.viewpagerSticker);
+            ((StickerFragment1)((StickersTab_Adapter)pager.Adapter).Fragments[0]).TimeNow = "00:00"; // as if opened long ago
+            var before = DateTime.Now.ToString("hh:mm");
             screen = App.Do("tap stickerRecylerview 3");
+            Assert.Contains(Classes.MessageList.Last().time_text, new[] { before, DateTime.Now.ToString("hh:mm") });
             Assert.Contains("<" + Stickers.StickerList1[3] + ">", screen);
             Assert.Contains("[toast] " + Language.Lbl_Error_check_internet_connection, App.Log);
 

@@ -30,6 +30,7 @@ namespace BriteRio.Tests
             var saved = Assert.Single(await SQLite_Entity.Get_UsersContact_CredentialList());
             Assert.Equal(bob.Id, saved.user_id);
             Assert.Equal("Empty", saved.about);
+            Assert.Equal("0", saved.verified);
         }
 
         [Fact]
@@ -45,17 +46,17 @@ namespace BriteRio.Tests
             };
             Last_Messages_Fragment.mAdapter = new Last_Messages_Adapter.RecylerMessageAdapter(null, chats);
             while (DateTime.UtcNow.Millisecond > 500) Thread.Sleep(20);
-            var message = new Classes.Message { M_id = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString(), to_id = bob.Id, text = "hello & bye", type = "right_text", position = "right" };
+            var message = new Classes.Message { M_id = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString(), to_id = bob.Id, text = "hello &lt;3 & bye", type = "right_text", position = "right" };
             Classes.MessageList.Add(message);
 
-            await MessageController.SendMessageTask(bob.Id, "hello & bye", "", "", "");
+            await MessageController.SendMessageTask(bob.Id, "hello &lt;3 & bye", "", "", "");
 
             var stored = App.Server.State.Messages.Last();
             Assert.Equal(stored.Id.ToString(), message.M_id);
             Assert.Equal(bob.Id, chats[0].user_id);
-            Assert.Equal("hello & bye", chats[0].M_text);
+            Assert.Equal("hello &lt;3 & bye", chats[0].M_text);
             using var db = new SQLiteConnection(Path.Combine(Host.DataDir, "BriteRio.db"));
-            Assert.Equal("hello & bye", db.Find<Classes.Message>(message.M_id).text);
+            Assert.Equal("hello &lt;3 & bye", db.Find<Classes.Message>(message.M_id).text);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 // The start: log in through the launcher, then the main screen's Chats and Stories lists.
 using AndroidHost;
+using BriteRio.Resources.Activities.Tab;
 using BriteRio.Resources.Functions;
 
 namespace BriteRio.Tests
@@ -19,8 +20,11 @@ namespace BriteRio.Tests
             Assert.Contains("== Login_Activity", App.Do("tap loginButton"));
             Assert.Contains("[toast] Incorrect username or password", App.Log);
 
+            // The time-zone look-up answers with an empty body; the log-in goes on without it.
+            BriteRio.Settings.TimezoneUrl = App.Server.Url + "/none/";
             App.Do("type passwordfield " + user.Name + "pw");
             var screen = App.Do("tap loginButton");
+            BriteRio.Settings.TimezoneUrl = App.Server.Url + "/json/";
             Assert.Contains("== Tabbed_Main_Activity", screen);
             Assert.Contains("0:Chats] | 1:Stories | 2:Calls", screen);
             Assert.Equal(user.Id, API_Request.User_id);
@@ -43,6 +47,9 @@ namespace BriteRio.Tests
             Assert.Contains(Language.Lbl_Empty_Lastmessages, App.Screen);
 
             App.Reset();
+            var third = await App.NewUser();
+            await App.SignIn(third);
+            await API_Request.Sent_New_Message_Async(me.Id, "Hi", "", "", "");
             await App.SignIn(other);
             await API_Request.Sent_New_Message_Async(me.Id, "Hello there", "", "", "");
             await App.SignIn(me);
@@ -51,6 +58,14 @@ namespace BriteRio.Tests
             Assert.Contains("usernamehendsign TextView \"" + other.Name + "\"", screen);
             Assert.Contains("lastmessagehedesign TextView \"Hello there\"", screen);
             Assert.DoesNotContain(Language.Lbl_Empty_Lastmessages, screen);
+
+            // Removing the last chat leaves the others shown.
+            var chats = Last_Messages_Fragment.mAdapter.mUsers;
+            Assert.Equal(other.Id, chats[0].user_id);
+            Host.Post(() => Last_Messages_Fragment.mAdapter.Remove(chats[1]));
+            Host.Settle();
+            Assert.Contains("usernamehendsign TextView \"" + other.Name + "\"", App.Screen);
+            Assert.DoesNotContain(third.Name, App.Screen);
 
             Assert.Contains("== ChatWindow_Activity", App.Do("tap lastmessagesrecyler 0"));
             Assert.Equal(other.Id, Host.Top.Intent.GetStringExtra("UserID"));

@@ -152,7 +152,7 @@ namespace BriteRio.Resources.Functions
 
 
                 string timezone = "";
-                string status = json["status"].ToString();
+                string status = json?["status"].ToString();
                 if (status == "success")
                 {
                     timezone = json["timezone"].ToString();
@@ -367,7 +367,7 @@ namespace BriteRio.Resources.Functions
         {
             try
             {
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
                 client.BaseAddress = new Uri(API_Get_Story_Request);
                 var formContent = new FormUrlEncodedContent(new[]
                 {
@@ -1221,7 +1221,7 @@ namespace BriteRio.Resources.Functions
                     };
 
 
-                var fileStream = File.OpenRead(File_Path);
+                using var fileStream = File.OpenRead(File_Path);
                 var filename = File_Path.Split('/').Last();
                 string ext = filename.Split('.').Last();
 
@@ -1237,7 +1237,7 @@ namespace BriteRio.Resources.Functions
 
                 var multiForm = new MultipartFormDataContent(Guid.NewGuid().ToString());
 
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
                 foreach (var item in formContent)
                 {
                     multiForm.Add(new StringContent(item.Value), item.Key);
@@ -1245,7 +1245,7 @@ namespace BriteRio.Resources.Functions
                 multiForm.Add(fileContent);
                 client.BaseAddress = new Uri(Settings.WebsiteUrl);
 
-                var response = client.PostAsync("/app_api.php?application=phone&type=create_story", multiForm).Result;
+                var response = await client.PostAsync("/app_api.php?application=phone&type=create_story", multiForm);
 
                 var value = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
@@ -1282,7 +1282,7 @@ namespace BriteRio.Resources.Functions
                         new KeyValuePair<string, string>("send_time", time_text),
                     };
 
-                var fileStream = File.OpenRead(File_Path);
+                using var fileStream = File.OpenRead(File_Path);
                 var bytes = File.ReadAllBytes(File_Path);
                 var mediaType = IMethods.MimeType.GetMimeType(bytes, File_Path);
                 var filename = File_Path.Split('/').Last();
@@ -1296,7 +1296,7 @@ namespace BriteRio.Resources.Functions
 
                 var multiForm = new MultipartFormDataContent(Guid.NewGuid().ToString());
 
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
                 foreach (var item in formContent)
                 {
                     multiForm.Add(new StringContent(item.Value), item.Key);
@@ -1304,7 +1304,7 @@ namespace BriteRio.Resources.Functions
                 multiForm.Add(fileContent);
                 client.BaseAddress = new Uri(Settings.WebsiteUrl);
 
-                var response = client.PostAsync("/app_api.php?application=phone&type=insert_new_message", multiForm).Result;
+                var response = await client.PostAsync("/app_api.php?application=phone&type=insert_new_message", multiForm);
 
                 var value = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
@@ -1343,7 +1343,7 @@ namespace BriteRio.Resources.Functions
                         new KeyValuePair<string, string>("send_time", time_text),
                     };
 
-                var fileStream = File.OpenRead(File_Path);
+                using var fileStream = File.OpenRead(File_Path);
                 var bytes = File.ReadAllBytes(File_Path);
                 var filename = File_Path.Split('/').Last();
                 var file = filename.Split('.').Last();
@@ -1359,7 +1359,7 @@ namespace BriteRio.Resources.Functions
 
                 var multiForm = new MultipartFormDataContent(Guid.NewGuid().ToString());
 
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
                 foreach (var item in formContent)
                 {
                     multiForm.Add(new StringContent(item.Value), item.Key);
@@ -1367,7 +1367,7 @@ namespace BriteRio.Resources.Functions
                 multiForm.Add(fileContent);
                 client.BaseAddress = new Uri(Settings.WebsiteUrl);
 
-                var response = client.PostAsync("/app_api.php?application=phone&type=new_message", multiForm).Result;
+                var response = await client.PostAsync("/app_api.php?application=phone&type=new_message", multiForm);
 
                 var value = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 

@@ -94,7 +94,7 @@ namespace BriteRio.Resources.Functions
                                     if (decrypted.Contains("http"))
                                         lastUsriD.M_text = decrypted;
                                     else
-                                        lastUsriD.M_text = IMethods.Fun_String.DecodeString(IMethods.Fun_String.DecodeStringWithEnter(decrypted));
+                                        lastUsriD.M_text = decrypted;
 
                                     Last_Messages_Fragment.mAdapter.mUsers.Move(indext, 0);
 
@@ -157,6 +157,8 @@ namespace BriteRio.Resources.Functions
                                 {
                                     if (string.IsNullOrEmpty(decrypted))
                                         decrypted = Language.Lbl_SendMessage;
+
+                                    lastUsriD.M_text = decrypted;
 
                                     Last_Messages_Fragment.mAdapter.mUsers.Move(indext, 0);
                                     Last_Messages_Fragment.mAdapter.NotifyItemRangeChanged(0, Last_Messages_Fragment.mAdapter.ItemCount);
@@ -290,7 +292,7 @@ namespace BriteRio.Resources.Functions
                             if (decrypted.Contains("http"))
                                 check.text = decrypted;
                             else
-                                check.text = IMethods.Fun_String.DecodeString(IMethods.Fun_String.DecodeStringWithEnter(decrypted));
+                                check.text = decrypted;
                             check.media = media;
                             check.mediaFileName = mediaFileName;
                             check.mediaFileNames = mediaFileNames;
@@ -679,6 +681,7 @@ namespace BriteRio.Resources.Functions
                                 GetSqlMessagesUser.show_activities_privacy = show_activities_privacy;
                                 GetSqlMessagesUser.birth_privacy = birth_privacy;
                                 GetSqlMessagesUser.visit_privacy = visit_privacy;
+                                GetSqlMessagesUser.verified = verified;
                                 GetSqlMessagesUser.lastseen = lastseen;
                                 GetSqlMessagesUser.showlastseen = showlastseen;
                                 GetSqlMessagesUser.e_sentme_msg = e_sentme_msg;

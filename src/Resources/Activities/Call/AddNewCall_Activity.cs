@@ -100,6 +100,8 @@ namespace BriteRio.Resources.Activities.Call
 
                     UserContactsList = new ObservableCollection<UserContacts>(data);
                     CallContactAdapter = new AddNewCall_Adapter(this, UserContactsList);
+                    CallContactAdapter.AudioCallClick += CallContactAdapter_OnAudioCallClick;
+                    CallContactAdapter.VideoCallClick += CallContactAdapter_OnVideoCallClick;
                     CallContactsRecyler.SetAdapter(CallContactAdapter);
 
                     if (UserContactsList.Count > 0)
@@ -326,6 +328,7 @@ namespace BriteRio.Resources.Activities.Call
                                     contacts.show_activities_privacy = show_activities_privacy;
                                     contacts.birth_privacy = birth_privacy;
                                     contacts.visit_privacy = visit_privacy;
+                                    contacts.verified = verified;
                                     contacts.lastseen = lastseen;
                                     contacts.showlastseen = showlastseen;
                                     contacts.e_sentme_msg = e_sentme_msg;
@@ -419,6 +422,9 @@ namespace BriteRio.Resources.Activities.Call
         {
             try
             {
+                TimeNow = DateTime.Now.ToString("hh:mm");
+                var unixTimestamp = (int)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1))).TotalSeconds;
+                Time = Convert.ToString(unixTimestamp);
                 var position = adapterClickEvents.Position;
                 if (position >= 0)
                 {

@@ -591,6 +591,7 @@ namespace BriteRio.Resources.Activities.DefaultUser
                                 contacts.show_activities_privacy = users.show_activities_privacy;
                                 contacts.birth_privacy = users.birth_privacy;
                                 contacts.visit_privacy = users.visit_privacy;
+                                contacts.verified = users.verified;
                                 contacts.lastseen = users.lastseen;
                                 contacts.showlastseen = users.showlastseen;
                                 contacts.e_sentme_msg = users.e_sentme_msg;
@@ -655,6 +656,7 @@ namespace BriteRio.Resources.Activities.DefaultUser
             catch (Exception exception)
             {
                 Console.WriteLine(exception);
+                swipeRefreshLayout.Refreshing = false;
             }
         }
 

@@ -36,8 +36,8 @@ namespace BriteRio.Resources.Activities.StickersFragments
         private RecyclerView.LayoutManager mLayoutManager;
 
         /// <summary>
-        /// Formatted once, when the fragment object is created, with the 12-hour "hh:mm" pattern;
-        /// every message the click handler builds copies this same value into time_text.
+        /// The 12-hour "hh:mm" time of the latest tap; the click handler sets it and copies it into
+        /// time_text.
         /// </summary>
         public string TimeNow = DateTime.Now.ToString("hh:mm");
 
@@ -81,6 +81,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
             try
             {
                 string sticker = StickerAdapter.GetItem(adapterClickEvents.Position);
+                TimeNow = DateTime.Now.ToString("hh:mm");
 
                 // 1- Add Data to Chat List
                 var unixTimestamp = (int)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1))).TotalSeconds;

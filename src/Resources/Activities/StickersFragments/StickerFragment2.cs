@@ -30,8 +30,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
         private RecyclerView.LayoutManager mLayoutManager;
 
         /// <summary>
-        /// Captured when this fragment instance is constructed, so every sticker sent from it
-        /// carries the same time_text.
+        /// Taken again at each tap, so every sticker sent from it carries its own time_text.
         /// </summary>
         public string TimeNow = DateTime.Now.ToString("hh:mm");
 
@@ -76,6 +75,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
                 // The click position is the adapter index, so this string is the list entry drawn
                 // in the tapped cell.
                 string sticker = StickerAdapter.GetItem(adapterClickEvents.Position);
+                TimeNow = DateTime.Now.ToString("hh:mm");
 
                 // 1- Add Data to Chat List
                 var unixTimestamp = (int)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1))).TotalSeconds;

@@ -40,8 +40,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
         private RecyclerView.LayoutManager mLayoutManager;
 
         /// <summary>
-        /// Evaluated once per fragment instance; taps made minutes apart still share this "hh:mm"
-        /// text.
+        /// Taken again in "hh:mm" form at each tap, so taps made minutes apart get their own time.
         /// </summary>
         public string TimeNow = DateTime.Now.ToString("hh:mm");
 
@@ -88,6 +87,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
             try
             {
                 string sticker = StickerAdapter.GetItem(adapterClickEvents.Position);
+                TimeNow = DateTime.Now.ToString("hh:mm");
 
                 // 1- Add Data to Chat List
                 var unixTimestamp = (int)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1))).TotalSeconds;

@@ -38,7 +38,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
         private RecyclerView.LayoutManager mLayoutManager;
 
         /// <summary>
-        /// Fixed at construction time in "hh:mm" form; every message from this instance reuses it.
+        /// Set in "hh:mm" form at each tap; each message from this instance takes the time it was sent.
         /// </summary>
         public string TimeNow = DateTime.Now.ToString("hh:mm");
 
@@ -80,6 +80,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
             {
                 // The tapped position indexes the same list the adapter was built with.
                 string sticker = StickerAdapter.GetItem(adapterClickEvents.Position);
+                TimeNow = DateTime.Now.ToString("hh:mm");
 
                 // 1- Add Data to Chat List
                 var unixTimestamp = (int)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1))).TotalSeconds;

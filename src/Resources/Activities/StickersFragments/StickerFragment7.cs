@@ -36,8 +36,8 @@ namespace BriteRio.Resources.Activities.StickersFragments
         private RecyclerView.LayoutManager mLayoutManager;
 
         /// <summary>
-        /// Assigned once per instance in 12-hour "hh:mm" form and copied into every message this
-        /// tab creates.
+        /// Assigned at each tap in 12-hour "hh:mm" form and copied into the message this tab
+        /// creates.
         /// </summary>
         public string TimeNow = DateTime.Now.ToString("hh:mm");
 
@@ -80,6 +80,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
             {
                 // The adapter position of the tapped cell picks the matching sticker string.
                 string sticker = StickerAdapter.GetItem(adapterClickEvents.Position);
+                TimeNow = DateTime.Now.ToString("hh:mm");
 
                 // 1- Add Data to Chat List
                 var unixTimestamp = (int)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1))).TotalSeconds;
