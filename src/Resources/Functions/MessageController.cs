@@ -91,10 +91,7 @@ namespace BriteRio.Resources.Functions
                                     if (string.IsNullOrEmpty(decrypted))
                                         decrypted = Language.Lbl_SendMessage;
 
-                                    if (decrypted.Contains("http"))
-                                        lastUsriD.M_text = decrypted;
-                                    else
-                                        lastUsriD.M_text = decrypted;
+                                    lastUsriD.M_text = decrypted;
 
                                     Last_Messages_Fragment.mAdapter.mUsers.Move(indext, 0);
 
@@ -289,10 +286,7 @@ namespace BriteRio.Resources.Functions
                             check.from_id = from_id;
                             check.group_id = group_id;
                             check.to_id = to_id;
-                            if (decrypted.Contains("http"))
-                                check.text = decrypted;
-                            else
-                                check.text = decrypted;
+                            check.text = decrypted;
                             check.media = media;
                             check.mediaFileName = mediaFileName;
                             check.mediaFileNames = mediaFileNames;
