@@ -38,7 +38,7 @@ namespace BriteRio.Resources.Functions
                     string group_id = message["group_id"].ToString();
                     string to_id = message["to_id"].ToString();
                     var decrypted = IMethods.Fun_String.DecodeString(IMethods.Fun_String.DecodeStringWithEnter(message["text"].ToString()));
-                    var ifrsEncrypt = message["text"].ToString();
+                    var rawText = message["text"].ToString();
                     string media = message["media"].ToString();
                     string mediaFileName = message["mediaFileName"].ToString();
                     string mediaFileNames = message["mediaFileNames"].ToString();
@@ -56,8 +56,7 @@ namespace BriteRio.Resources.Functions
                     string file_size = message["file_size"].ToString();
                     string send_time = message["send_time"].ToString();
 
-                    var message2 = JObject.FromObject(message);
-                    var messageUser = message2["messageUser"];
+                    var messageUser = JObject.FromObject(message)["messageUser"];
                     var avatarUser = messageUser["avatar"].ToString();
                      
 
@@ -82,20 +81,20 @@ namespace BriteRio.Resources.Functions
                             check.type = type;
                             check.position = "right";
 
-                            var lastUsriD = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
-                            if (lastUsriD != null)
+                            var lastUser = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
+                            if (lastUser != null)
                             {
-                                var indext = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
-                                if (indext > -1)
+                                var index = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
+                                if (index > -1)
                                 {
                                     if (string.IsNullOrEmpty(decrypted))
                                         decrypted = Language.Lbl_SendMessage;
 
-                                    lastUsriD.M_text = decrypted;
+                                    lastUser.M_text = decrypted;
 
-                                    Last_Messages_Fragment.mAdapter.mUsers.Move(indext, 0);
+                                    Last_Messages_Fragment.mAdapter.mUsers.Move(index, 0);
 
-                                    Last_Messages_Fragment.mAdapter.Update(lastUsriD);
+                                    Last_Messages_Fragment.mAdapter.Update(lastUser);
 
                                     Last_Messages_Fragment.mAdapter.NotifyItemChanged(Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.M_id == M_id)));
                                     Last_Messages_Fragment.mAdapter.NotifyItemRangeChanged(0, Last_Messages_Fragment.mAdapter.ItemCount);
@@ -111,18 +110,18 @@ namespace BriteRio.Resources.Functions
                             check.type = type;
                             check.position = "right";
 
-                            var lastUsriD = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
-                            if (lastUsriD != null)
+                            var lastUser = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
+                            if (lastUser != null)
                             {
-                                var indext = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
-                                if (indext > -1)
+                                var index = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
+                                if (index > -1)
                                 {
                                     if (string.IsNullOrEmpty(decrypted))
                                         decrypted = Language.Lbl_SendStickerFile;
 
-                                    lastUsriD.M_text = decrypted;
+                                    lastUser.M_text = decrypted;
 
-                                    Last_Messages_Fragment.mAdapter.mUsers.Move(indext, 0);
+                                    Last_Messages_Fragment.mAdapter.mUsers.Move(index, 0);
                                     Last_Messages_Fragment.mAdapter.NotifyItemRangeChanged(0, Last_Messages_Fragment.mAdapter.ItemCount);
                                 }
                             }
@@ -131,13 +130,13 @@ namespace BriteRio.Resources.Functions
                         }
                         else if (type == "right_contact")
                         {
-                            string[] seperator = { "&quot;" };
-                            string[] output = ifrsEncrypt.Split(seperator, StringSplitOptions.None);
+                            string[] separator = { "&quot;" };
+                            string[] output = rawText.Split(separator, StringSplitOptions.None);
 
-                            var text1 = output[3];
+                            var ContactName = output[3];
                             var PhoneNumber = output[7];
 
-                            check.ContactName = text1;
+                            check.ContactName = ContactName;
                             check.ContactNumber = PhoneNumber;
 
                             check.M_id = M_id;
@@ -146,18 +145,18 @@ namespace BriteRio.Resources.Functions
                             check.position = "right";
                             check.media = avatarUser;
 
-                            var lastUsriD = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
-                            if (lastUsriD != null)
+                            var lastUser = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
+                            if (lastUser != null)
                             {
-                                var indext = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
-                                if (indext > -1)
+                                var index = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
+                                if (index > -1)
                                 {
                                     if (string.IsNullOrEmpty(decrypted))
                                         decrypted = Language.Lbl_SendMessage;
 
-                                    lastUsriD.M_text = decrypted;
+                                    lastUser.M_text = decrypted;
 
-                                    Last_Messages_Fragment.mAdapter.mUsers.Move(indext, 0);
+                                    Last_Messages_Fragment.mAdapter.mUsers.Move(index, 0);
                                     Last_Messages_Fragment.mAdapter.NotifyItemRangeChanged(0, Last_Messages_Fragment.mAdapter.ItemCount);
                                 }
                             }
@@ -171,20 +170,20 @@ namespace BriteRio.Resources.Functions
                             check.type = type;
                             check.position = "right";
 
-                            var lastUsriD = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
-                            if (lastUsriD != null)
+                            var lastUser = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
+                            if (lastUser != null)
                             {
-                                var indext = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
-                                if (indext > -1)
+                                var index = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
+                                if (index > -1)
                                 {
                                     if (string.IsNullOrEmpty(decrypted))
                                         decrypted = Language.Lbl_SendFile;
 
-                                    lastUsriD.M_text = decrypted;
+                                    lastUser.M_text = decrypted;
 
-                                    Last_Messages_Fragment.mAdapter.mUsers.Move(indext, 0);
+                                    Last_Messages_Fragment.mAdapter.mUsers.Move(index, 0);
 
-                                    Last_Messages_Fragment.mAdapter.Update(lastUsriD);
+                                    Last_Messages_Fragment.mAdapter.Update(lastUser);
 
                                     Last_Messages_Fragment.mAdapter.NotifyItemChanged(Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.M_id == M_id)));
                                     Last_Messages_Fragment.mAdapter.NotifyItemRangeChanged(0, Last_Messages_Fragment.mAdapter.ItemCount);
@@ -200,20 +199,20 @@ namespace BriteRio.Resources.Functions
                             check.type = type;
                             check.position = "right";
 
-                            var lastUsriD = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
-                            if (lastUsriD != null)
+                            var lastUser = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
+                            if (lastUser != null)
                             {
-                                var indext = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
-                                if (indext > -1)
+                                var index = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
+                                if (index > -1)
                                 {
                                     if (string.IsNullOrEmpty(decrypted))
                                         decrypted = Language.Lbl_SendVideoFile;
 
-                                    lastUsriD.M_text = decrypted;
+                                    lastUser.M_text = decrypted;
 
-                                    Last_Messages_Fragment.mAdapter.mUsers.Move(indext, 0);
+                                    Last_Messages_Fragment.mAdapter.mUsers.Move(index, 0);
 
-                                    Last_Messages_Fragment.mAdapter.Update(lastUsriD);
+                                    Last_Messages_Fragment.mAdapter.Update(lastUser);
 
                                     Last_Messages_Fragment.mAdapter.NotifyItemChanged(Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.M_id == M_id)));
                                     Last_Messages_Fragment.mAdapter.NotifyItemRangeChanged(0, Last_Messages_Fragment.mAdapter.ItemCount);
@@ -229,20 +228,20 @@ namespace BriteRio.Resources.Functions
                             check.type = type;
                             check.position = "right";
 
-                            var lastUsriD = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
-                            if (lastUsriD != null)
+                            var lastUser = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
+                            if (lastUser != null)
                             {
-                                var indext = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
-                                if (indext > -1)
+                                var index = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
+                                if (index > -1)
                                 {
                                     if (string.IsNullOrEmpty(decrypted))
                                         decrypted = Language.Lbl_SendImageFile;
 
-                                    lastUsriD.M_text = decrypted;
+                                    lastUser.M_text = decrypted;
 
-                                    Last_Messages_Fragment.mAdapter.mUsers.Move(indext, 0);
+                                    Last_Messages_Fragment.mAdapter.mUsers.Move(index, 0);
 
-                                    Last_Messages_Fragment.mAdapter.Update(lastUsriD);
+                                    Last_Messages_Fragment.mAdapter.Update(lastUser);
 
                                     Last_Messages_Fragment.mAdapter.NotifyItemChanged(Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.M_id == M_id)));
                                     Last_Messages_Fragment.mAdapter.NotifyItemRangeChanged(0, Last_Messages_Fragment.mAdapter.ItemCount);
@@ -258,20 +257,20 @@ namespace BriteRio.Resources.Functions
                             check.type = type;
                             check.position = "right";
 
-                            var lastUsriD = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
-                            if (lastUsriD != null)
+                            var lastUser = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
+                            if (lastUser != null)
                             {
-                                var indext = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
-                                if (indext > -1)
+                                var index = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
+                                if (index > -1)
                                 {
                                     if (string.IsNullOrEmpty(decrypted))
                                         decrypted = Language.Lbl_SendAudioFile;
 
-                                    lastUsriD.M_text = decrypted;
+                                    lastUser.M_text = decrypted;
 
-                                    Last_Messages_Fragment.mAdapter.mUsers.Move(indext, 0);
+                                    Last_Messages_Fragment.mAdapter.mUsers.Move(index, 0);
 
-                                    Last_Messages_Fragment.mAdapter.Update(lastUsriD);
+                                    Last_Messages_Fragment.mAdapter.Update(lastUser);
 
                                     Last_Messages_Fragment.mAdapter.NotifyItemChanged(Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.M_id == M_id)));
                                     Last_Messages_Fragment.mAdapter.NotifyItemRangeChanged(0, Last_Messages_Fragment.mAdapter.ItemCount);
@@ -304,20 +303,20 @@ namespace BriteRio.Resources.Functions
                             check.file_size = file_size;
                             check.avatar = avatarUser;
 
-                            var lastUsriD = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
-                            if (lastUsriD != null)
+                            var lastUser = Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.user_id == to_id);
+                            if (lastUser != null)
                             {
-                                var indext = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
-                                if (indext > -1)
+                                var index = Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(X => X.user_id == to_id));
+                                if (index > -1)
                                 {
                                     if (string.IsNullOrEmpty(decrypted))
                                         decrypted = Language.Lbl_SendMessage;
 
-                                    lastUsriD.M_text = decrypted;
+                                    lastUser.M_text = decrypted;
 
-                                    Last_Messages_Fragment.mAdapter.mUsers.Move(indext, 0);
+                                    Last_Messages_Fragment.mAdapter.mUsers.Move(index, 0);
 
-                                    Last_Messages_Fragment.mAdapter.Update(lastUsriD);
+                                    Last_Messages_Fragment.mAdapter.Update(lastUser);
 
                                     Last_Messages_Fragment.mAdapter.NotifyItemChanged(Last_Messages_Fragment.mAdapter.mUsers.IndexOf(Last_Messages_Fragment.mAdapter.mUsers.FirstOrDefault(a => a.M_id == M_id)));
                                     Last_Messages_Fragment.mAdapter.NotifyItemRangeChanged(0, Last_Messages_Fragment.mAdapter.ItemCount);
@@ -345,95 +344,95 @@ namespace BriteRio.Resources.Functions
         {
             try
             {
-                string user_id = "0";
-                var usersContacts = await API_Request.Get_users_friends_Async(user_id);
+                string after_user_id = "0";
+                var usersContacts = await API_Request.Get_users_friends_Async(after_user_id);
                 if (usersContacts != null)
                 {
-                    foreach (var messageUser in usersContacts)
+                    foreach (var contact in usersContacts)
                     {
-                        Classes.UserContacts GetSqlMessagesUser = new Classes.UserContacts();
+                        Classes.UserContacts contacts = new Classes.UserContacts();
 
-                        var message = JObject.FromObject(messageUser);
+                        var jsonObject = JObject.FromObject(contact);
 
-                        string user_id2 = "";
+                        string user_id = "";
                         try
                         {
-                            user_id2 = message["user_id"].ToString();
+                            user_id = jsonObject["user_id"].ToString();
                         }
                         catch (Exception e)
                         {
                             Console.WriteLine(e);
                         }
 
-                        if (!string.IsNullOrEmpty(user_id2))
+                        if (!string.IsNullOrEmpty(user_id))
                         {
-                            string username = message["username"].ToString();
-                            string email = message["email"].ToString();
-                            string first_name = message["first_name"].ToString();
-                            string last_name = message["last_name"].ToString();
-                            string avatar = message["avatar"].ToString();
-                            string cover = message["cover"].ToString();
-                            string relationship_id = message["relationship_id"].ToString();
-                            string address = IMethods.Fun_String.StringNullRemover(message["address"].ToString());
-                            string working = IMethods.Fun_String.StringNullRemover(message["working"].ToString());
-                            string working_link = message["working_link"].ToString();
-                            string about = IMethods.Fun_String.StringNullRemover(IMethods.Fun_String.DecodeString(IMethods.Fun_String.DecodeStringWithEnter(message["about"].ToString())));
-                            string school = IMethods.Fun_String.StringNullRemover(message["school"].ToString());
-                            string gender = message["gender"].ToString();
-                            string birthday = message["birthday"].ToString();
-                            string website = IMethods.Fun_String.StringNullRemover(message["website"].ToString());
-                            string facebook = IMethods.Fun_String.StringNullRemover(message["facebook"].ToString());
-                            string google = IMethods.Fun_String.StringNullRemover(message["google"].ToString());
-                            string twitter = IMethods.Fun_String.StringNullRemover(message["twitter"].ToString());
-                            string linkedin = IMethods.Fun_String.StringNullRemover(message["linkedin"].ToString());
-                            string youtube = IMethods.Fun_String.StringNullRemover(message["youtube"].ToString());
-                            string vk = IMethods.Fun_String.StringNullRemover(message["vk"].ToString());
-                            string instagram = IMethods.Fun_String.StringNullRemover(message["instagram"].ToString());
-                            string language = message["language"].ToString();
-                            string ip_address = message["ip_address"].ToString();
-                            string follow_privacy = message["follow_privacy"].ToString();
-                            string friend_privacy = message["friend_privacy"].ToString();
-                            string post_privacy = message["post_privacy"].ToString();
-                            string message_privacy = message["message_privacy"].ToString();
-                            string confirm_followers = message["confirm_followers"].ToString();
-                            string show_activities_privacy = message["show_activities_privacy"].ToString();
-                            string birth_privacy = message["birth_privacy"].ToString();
-                            string visit_privacy = message["visit_privacy"].ToString();
-                            string verified = message["verified"].ToString();
-                            string lastseen = message["lastseen"].ToString();
-                            string showlastseen = message["showlastseen"].ToString();
-                            string e_sentme_msg = message["e_sentme_msg"].ToString();
-                            string e_last_notif = message["e_last_notif"].ToString();
-                            string status = message["status"].ToString();
-                            string active = message["active"].ToString();
-                            string admin = message["admin"].ToString();
-                            string registered = message["registered"].ToString();
-                            string phone_number = message["phone_number"].ToString();
-                            string is_pro = message["is_pro"].ToString();
-                            string pro_type = message["pro_type"].ToString();
-                            string joined = message["joined"].ToString();
-                            string timezone = message["timezone"].ToString();
-                            string referrer = message["referrer"].ToString();
-                            string balance = message["balance"].ToString();
-                            string paypal_email = message["paypal_email"].ToString();
-                            string notifications_sound = message["notifications_sound"].ToString();
-                            string order_posts_by = message["order_posts_by"].ToString();
-                            string social_login = message["social_login"].ToString();
-                            string device_id = message["device_id"].ToString();
-                            string web_device_id = message["web_device_id"].ToString();
-                            string wallet = message["wallet"].ToString();
-                            string lat = message["lat"].ToString();
-                            string lng = message["lng"].ToString();
-                            string last_location_update = message["last_location_update"].ToString();
-                            string share_my_location = message["share_my_location"].ToString();
-                            string url = message["url"].ToString();
-                            string name = message["name"].ToString();
-                            string lastseen_unix_time = message["lastseen_unix_time"].ToString();
-                            string lastseen_time_text = message["lastseen_time_text"].ToString();
+                            string username = jsonObject["username"].ToString();
+                            string email = jsonObject["email"].ToString();
+                            string first_name = jsonObject["first_name"].ToString();
+                            string last_name = jsonObject["last_name"].ToString();
+                            string avatar = jsonObject["avatar"].ToString();
+                            string cover = jsonObject["cover"].ToString();
+                            string relationship_id = jsonObject["relationship_id"].ToString();
+                            string address = IMethods.Fun_String.StringNullRemover(jsonObject["address"].ToString());
+                            string working = IMethods.Fun_String.StringNullRemover(jsonObject["working"].ToString());
+                            string working_link = jsonObject["working_link"].ToString();
+                            string about = IMethods.Fun_String.StringNullRemover(IMethods.Fun_String.DecodeString(IMethods.Fun_String.DecodeStringWithEnter(jsonObject["about"].ToString())));
+                            string school = IMethods.Fun_String.StringNullRemover(jsonObject["school"].ToString());
+                            string gender = jsonObject["gender"].ToString();
+                            string birthday = jsonObject["birthday"].ToString();
+                            string website = IMethods.Fun_String.StringNullRemover(jsonObject["website"].ToString());
+                            string facebook = IMethods.Fun_String.StringNullRemover(jsonObject["facebook"].ToString());
+                            string google = IMethods.Fun_String.StringNullRemover(jsonObject["google"].ToString());
+                            string twitter = IMethods.Fun_String.StringNullRemover(jsonObject["twitter"].ToString());
+                            string linkedin = IMethods.Fun_String.StringNullRemover(jsonObject["linkedin"].ToString());
+                            string youtube = IMethods.Fun_String.StringNullRemover(jsonObject["youtube"].ToString());
+                            string vk = IMethods.Fun_String.StringNullRemover(jsonObject["vk"].ToString());
+                            string instagram = IMethods.Fun_String.StringNullRemover(jsonObject["instagram"].ToString());
+                            string language = jsonObject["language"].ToString();
+                            string ip_address = jsonObject["ip_address"].ToString();
+                            string follow_privacy = jsonObject["follow_privacy"].ToString();
+                            string friend_privacy = jsonObject["friend_privacy"].ToString();
+                            string post_privacy = jsonObject["post_privacy"].ToString();
+                            string message_privacy = jsonObject["message_privacy"].ToString();
+                            string confirm_followers = jsonObject["confirm_followers"].ToString();
+                            string show_activities_privacy = jsonObject["show_activities_privacy"].ToString();
+                            string birth_privacy = jsonObject["birth_privacy"].ToString();
+                            string visit_privacy = jsonObject["visit_privacy"].ToString();
+                            string verified = jsonObject["verified"].ToString();
+                            string lastseen = jsonObject["lastseen"].ToString();
+                            string showlastseen = jsonObject["showlastseen"].ToString();
+                            string e_sentme_msg = jsonObject["e_sentme_msg"].ToString();
+                            string e_last_notif = jsonObject["e_last_notif"].ToString();
+                            string status = jsonObject["status"].ToString();
+                            string active = jsonObject["active"].ToString();
+                            string admin = jsonObject["admin"].ToString();
+                            string registered = jsonObject["registered"].ToString();
+                            string phone_number = jsonObject["phone_number"].ToString();
+                            string is_pro = jsonObject["is_pro"].ToString();
+                            string pro_type = jsonObject["pro_type"].ToString();
+                            string joined = jsonObject["joined"].ToString();
+                            string timezone = jsonObject["timezone"].ToString();
+                            string referrer = jsonObject["referrer"].ToString();
+                            string balance = jsonObject["balance"].ToString();
+                            string paypal_email = jsonObject["paypal_email"].ToString();
+                            string notifications_sound = jsonObject["notifications_sound"].ToString();
+                            string order_posts_by = jsonObject["order_posts_by"].ToString();
+                            string social_login = jsonObject["social_login"].ToString();
+                            string device_id = jsonObject["device_id"].ToString();
+                            string web_device_id = jsonObject["web_device_id"].ToString();
+                            string wallet = jsonObject["wallet"].ToString();
+                            string lat = jsonObject["lat"].ToString();
+                            string lng = jsonObject["lng"].ToString();
+                            string last_location_update = jsonObject["last_location_update"].ToString();
+                            string share_my_location = jsonObject["share_my_location"].ToString();
+                            string url = jsonObject["url"].ToString();
+                            string name = jsonObject["name"].ToString();
+                            string lastseen_unix_time = jsonObject["lastseen_unix_time"].ToString();
+                            string lastseen_time_text = jsonObject["lastseen_time_text"].ToString();
                             string user_platform = "";
                             try
                             {
-                                user_platform = message["user_platform"].ToString();
+                                user_platform = jsonObject["user_platform"].ToString();
                             }
                             catch (Exception e)
                             {
@@ -441,11 +440,11 @@ namespace BriteRio.Resources.Functions
                             }
 
 
-                            var check = Classes.UserContactsList.FirstOrDefault(a => a.user_id == user_id2);
+                            var check = Classes.UserContactsList.FirstOrDefault(a => a.user_id == user_id);
                             if (check != null)
                             {
-                                if (check.user_id != user_id2)
-                                    check.user_id = user_id2;
+                                if (check.user_id != user_id)
+                                    check.user_id = user_id;
 
                                 if (check.username != username)
                                     check.username = username;
@@ -641,74 +640,74 @@ namespace BriteRio.Resources.Functions
                             }
                             else
                             {
-                                GetSqlMessagesUser.user_id = user_id2;
-                                GetSqlMessagesUser.username = username;
-                                GetSqlMessagesUser.email = email;
-                                GetSqlMessagesUser.first_name = first_name;
-                                GetSqlMessagesUser.last_name = last_name;
-                                GetSqlMessagesUser.avatar = avatar;
-                                GetSqlMessagesUser.cover = cover;
-                                GetSqlMessagesUser.relationship_id = relationship_id;
-                                GetSqlMessagesUser.lastseen_time_text = lastseen_time_text;
-                                GetSqlMessagesUser.address = address;
-                                GetSqlMessagesUser.working = working;
-                                GetSqlMessagesUser.working_link = working_link;
-                                GetSqlMessagesUser.about = about;
-                                GetSqlMessagesUser.school = school;
-                                GetSqlMessagesUser.gender = gender;
-                                GetSqlMessagesUser.birthday = birthday;
-                                GetSqlMessagesUser.website = website;
-                                GetSqlMessagesUser.facebook = facebook;
-                                GetSqlMessagesUser.google = google;
-                                GetSqlMessagesUser.twitter = twitter;
-                                GetSqlMessagesUser.linkedin = linkedin;
-                                GetSqlMessagesUser.youtube = youtube;
-                                GetSqlMessagesUser.vk = vk;
-                                GetSqlMessagesUser.instagram = instagram;
-                                GetSqlMessagesUser.language = language;
-                                GetSqlMessagesUser.ip_address = ip_address;
-                                GetSqlMessagesUser.follow_privacy = follow_privacy;
-                                GetSqlMessagesUser.friend_privacy = friend_privacy;
-                                GetSqlMessagesUser.post_privacy = post_privacy;
-                                GetSqlMessagesUser.message_privacy = message_privacy;
-                                GetSqlMessagesUser.confirm_followers = confirm_followers;
-                                GetSqlMessagesUser.show_activities_privacy = show_activities_privacy;
-                                GetSqlMessagesUser.birth_privacy = birth_privacy;
-                                GetSqlMessagesUser.visit_privacy = visit_privacy;
-                                GetSqlMessagesUser.verified = verified;
-                                GetSqlMessagesUser.lastseen = lastseen;
-                                GetSqlMessagesUser.showlastseen = showlastseen;
-                                GetSqlMessagesUser.e_sentme_msg = e_sentme_msg;
-                                GetSqlMessagesUser.e_last_notif = e_last_notif;
-                                GetSqlMessagesUser.status = status;
-                                GetSqlMessagesUser.active = active;
-                                GetSqlMessagesUser.admin = admin;
-                                GetSqlMessagesUser.registered = registered;
-                                GetSqlMessagesUser.phone_number = phone_number;
-                                GetSqlMessagesUser.is_pro = is_pro;
-                                GetSqlMessagesUser.pro_type = pro_type;
-                                GetSqlMessagesUser.joined = joined;
-                                GetSqlMessagesUser.timezone = timezone;
-                                GetSqlMessagesUser.referrer = referrer;
-                                GetSqlMessagesUser.balance = balance;
-                                GetSqlMessagesUser.paypal_email = paypal_email;
-                                GetSqlMessagesUser.notifications_sound = notifications_sound;
-                                GetSqlMessagesUser.order_posts_by = order_posts_by;
-                                GetSqlMessagesUser.social_login = social_login;
-                                GetSqlMessagesUser.device_id = device_id;
-                                GetSqlMessagesUser.web_device_id = web_device_id;
-                                GetSqlMessagesUser.wallet = wallet;
-                                GetSqlMessagesUser.lat = lat;
-                                GetSqlMessagesUser.lng = lng;
-                                GetSqlMessagesUser.last_location_update = last_location_update;
-                                GetSqlMessagesUser.share_my_location = share_my_location;
-                                GetSqlMessagesUser.url = url;
-                                GetSqlMessagesUser.name = name;
-                                GetSqlMessagesUser.lastseen_unix_time = lastseen_unix_time;
-                                GetSqlMessagesUser.lastseen_time_text = lastseen_time_text;
-                                GetSqlMessagesUser.user_platform = user_platform;
-                                GetSqlMessagesUser.ChatColor = Settings.MainColor;
-                                Classes.UserContactsList.Add(GetSqlMessagesUser);
+                                contacts.user_id = user_id;
+                                contacts.username = username;
+                                contacts.email = email;
+                                contacts.first_name = first_name;
+                                contacts.last_name = last_name;
+                                contacts.avatar = avatar;
+                                contacts.cover = cover;
+                                contacts.relationship_id = relationship_id;
+                                contacts.lastseen_time_text = lastseen_time_text;
+                                contacts.address = address;
+                                contacts.working = working;
+                                contacts.working_link = working_link;
+                                contacts.about = about;
+                                contacts.school = school;
+                                contacts.gender = gender;
+                                contacts.birthday = birthday;
+                                contacts.website = website;
+                                contacts.facebook = facebook;
+                                contacts.google = google;
+                                contacts.twitter = twitter;
+                                contacts.linkedin = linkedin;
+                                contacts.youtube = youtube;
+                                contacts.vk = vk;
+                                contacts.instagram = instagram;
+                                contacts.language = language;
+                                contacts.ip_address = ip_address;
+                                contacts.follow_privacy = follow_privacy;
+                                contacts.friend_privacy = friend_privacy;
+                                contacts.post_privacy = post_privacy;
+                                contacts.message_privacy = message_privacy;
+                                contacts.confirm_followers = confirm_followers;
+                                contacts.show_activities_privacy = show_activities_privacy;
+                                contacts.birth_privacy = birth_privacy;
+                                contacts.visit_privacy = visit_privacy;
+                                contacts.verified = verified;
+                                contacts.lastseen = lastseen;
+                                contacts.showlastseen = showlastseen;
+                                contacts.e_sentme_msg = e_sentme_msg;
+                                contacts.e_last_notif = e_last_notif;
+                                contacts.status = status;
+                                contacts.active = active;
+                                contacts.admin = admin;
+                                contacts.registered = registered;
+                                contacts.phone_number = phone_number;
+                                contacts.is_pro = is_pro;
+                                contacts.pro_type = pro_type;
+                                contacts.joined = joined;
+                                contacts.timezone = timezone;
+                                contacts.referrer = referrer;
+                                contacts.balance = balance;
+                                contacts.paypal_email = paypal_email;
+                                contacts.notifications_sound = notifications_sound;
+                                contacts.order_posts_by = order_posts_by;
+                                contacts.social_login = social_login;
+                                contacts.device_id = device_id;
+                                contacts.web_device_id = web_device_id;
+                                contacts.wallet = wallet;
+                                contacts.lat = lat;
+                                contacts.lng = lng;
+                                contacts.last_location_update = last_location_update;
+                                contacts.share_my_location = share_my_location;
+                                contacts.url = url;
+                                contacts.name = name;
+                                contacts.lastseen_unix_time = lastseen_unix_time;
+                                contacts.lastseen_time_text = lastseen_time_text;
+                                contacts.user_platform = user_platform;
+                                contacts.ChatColor = Settings.MainColor;
+                                Classes.UserContactsList.Add(contacts);
                             }
                         }
                     }
