@@ -258,10 +258,10 @@ namespace BriteRio.Adapters
 
                         // Only the file name after the last slash is used, both to detect the
                         // default avatar and as the key into the local image folder.
-                        var getLastStringImage = mUsers[_position].profile_picture.Split('/').Last();
+                        var imageName = mUsers[_position].profile_picture.Split('/').Last();
                         // The server's default avatar is replaced by the bundled placeholder,
                         // drawn as a circle with a 5-wide white border like the real avatars.
-                        if (getLastStringImage == "d-avatar.jpg")
+                        if (imageName == "d-avatar.jpg")
                         {
                             var imageCircle = ImageService.Instance.LoadUrl("no_profile_image.png");
                             imageCircle.LoadingPlaceholder("no_profile_image.png", FFImageLoading.Work.ImageSource.CompiledResource);
@@ -274,7 +274,7 @@ namespace BriteRio.Adapters
                         {
                             // GetMediaFrom_Disk returns either a local path or the text File Dont
                             // Exists, which is compared below as a marker.
-                            var check = IMethods.MultiMedia.GetMediaFrom_Disk(Settings.Application_Name + "/Images", getLastStringImage);
+                            var check = IMethods.MultiMedia.GetMediaFrom_Disk(Settings.Application_Name + "/Images", imageName);
                             if (check == "File Dont Exists")
                             {
                                 // Not stored yet: the download is started without awaiting it, and
@@ -315,9 +315,9 @@ namespace BriteRio.Adapters
                                 // The toast fires only the first time a name is seen online. Names
                                 // are compared, not user ids, so two contacts with the same name
                                 // share one announcement.
-                                bool getSOnlineUserInList = listOnline.Contains(mUsers[_position].name); 
+                                bool alreadyAnnounced = listOnline.Contains(mUsers[_position].name); 
 
-                                if (!getSOnlineUserInList)
+                                if (!alreadyAnnounced)
                                 {
                                     listOnline.Add(mUsers[_position].name);
                                     var toast = Toast.MakeText(Activity_Context.Context, mUsers[_position].name + " "+ Language.Lbl_Online, ToastLength.Short);

@@ -38,9 +38,9 @@ namespace BriteRio.Adapters
         public int _position;
         public event EventHandler<AdapterClickEvents> OnItemClick;
 
-        public Last_Stories_Adapter(ObservableCollection<Userstories> commingList)
+        public Last_Stories_Adapter(ObservableCollection<Userstories> stories)
         {
-            StoriesList = commingList;
+            StoriesList = stories;
         }
 
         // Create new views (invoked by the layout manager)
@@ -162,8 +162,8 @@ namespace BriteRio.Adapters
             try
             {
                 // A story counts as already present when an existing Story_id equals the new id.
-                var Foldersingle = StoriesList.Where(a => a.Story_id == Story.Story_id).ToList();
-                if (Foldersingle.Count <= 0)
+                var existing = StoriesList.Where(a => a.Story_id == Story.Story_id).ToList();
+                if (existing.Count <= 0)
                 {
                     // Add the item
                     StoriesList.Insert(0, Story);
@@ -187,8 +187,8 @@ namespace BriteRio.Adapters
                 var results = StoriesList.Where(a => a.Profile_indicator.Contains(Settings.Story_Read_Color)).ToList();
                 if (results.Count > 0)
                 {
-                    var Foldersingle = results.FirstOrDefault(a => a.Profile_indicator == Settings.Story_Read_Color) ?? results[0];
-                    NotifyItemChanged(StoriesList.IndexOf(Foldersingle));
+                    var readStory = results.FirstOrDefault(a => a.Profile_indicator == Settings.Story_Read_Color) ?? results[0];
+                    NotifyItemChanged(StoriesList.IndexOf(readStory));
                 }
             }
             catch (Exception e)

@@ -90,13 +90,13 @@ namespace BriteRio.Resources.Activities.Call
                 swipeRefreshLayout.Refreshing = true;
                 swipeRefreshLayout.Enabled = true;
 
-                var dataRest = await SQLite_Entity.Get_UsersContact_CredentialList();
-                if (dataRest != null)
+                var dbUserContact = await SQLite_Entity.Get_UsersContact_CredentialList();
+                if (dbUserContact != null)
                 {
                     CallContactLayoutManager = new LinearLayoutManager(this);
                     CallContactsRecyler.SetLayoutManager(CallContactLayoutManager);
 
-                    var data = new JavaList<UserContacts>(dataRest.OrderBy(a => a.name));
+                    var data = new JavaList<UserContacts>(dbUserContact.OrderBy(a => a.name));
 
                     UserContactsList = new ObservableCollection<UserContacts>(data);
                     CallContactAdapter = new AddNewCall_Adapter(this, UserContactsList);
@@ -130,10 +130,10 @@ namespace BriteRio.Resources.Activities.Call
             {
                 if (IMethods.CheckConnectivity(this))
                 {
-                    var dataRest = await API_Request.Get_users_friends_Async(Aftercontact);
-                    if (dataRest != null)
+                    var usersContacts = await API_Request.Get_users_friends_Async(Aftercontact);
+                    if (usersContacts != null)
                     {
-                        foreach (var contact in dataRest)
+                        foreach (var contact in usersContacts)
                         {
                             UserContacts contacts = new UserContacts();
 

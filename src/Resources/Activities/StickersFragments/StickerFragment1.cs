@@ -63,7 +63,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
                 StickerRecylerview.SetAdapter(StickerAdapter);
 
                 //Event
-                StickerAdapter.OnItemClick += StickerAdapterOnOnItemClick;
+                StickerAdapter.OnItemClick += StickerAdapterOnItemClick;
 
                 return FirstTabPage;
             }
@@ -76,7 +76,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
             }
         }
 
-        private void StickerAdapterOnOnItemClick(object sender, AdapterClickEvents adapterClickEvents)
+        private void StickerAdapterOnItemClick(object sender, AdapterClickEvents adapterClickEvents)
         {
             try
             {

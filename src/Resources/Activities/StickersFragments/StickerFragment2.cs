@@ -55,7 +55,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
                 StickerRecylerview.SetAdapter(StickerAdapter);
 
                 //Event
-                StickerAdapter.OnItemClick += StickerAdapterOnOnItemClick;
+                StickerAdapter.OnItemClick += StickerAdapterOnItemClick;
 
                 return SecoundTabPage;
             }
@@ -68,7 +68,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
             }
         }
 
-        private void StickerAdapterOnOnItemClick(object sender, AdapterClickEvents adapterClickEvents)
+        private void StickerAdapterOnItemClick(object sender, AdapterClickEvents adapterClickEvents)
         {
             try
             {

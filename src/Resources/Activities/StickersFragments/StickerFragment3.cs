@@ -66,7 +66,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
                 StickerRecylerview.SetAdapter(StickerAdapter);
 
                 //Event
-                StickerAdapter.OnItemClick += StickerAdapterOnOnItemClick;
+                StickerAdapter.OnItemClick += StickerAdapterOnItemClick;
 
                 return TabPage;
             }
@@ -82,7 +82,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
         /// Order matters here: the message is shown locally first, then the send is started, and
         /// the panel is closed last, so a failure in closing cannot undo the message.
         /// </summary>
-        private void StickerAdapterOnOnItemClick(object sender, AdapterClickEvents adapterClickEvents)
+        private void StickerAdapterOnItemClick(object sender, AdapterClickEvents adapterClickEvents)
         {
             try
             {

@@ -62,7 +62,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
                 StickerRecylerview.SetAdapter(StickerAdapter);
 
                 //Event
-                StickerAdapter.OnItemClick += StickerAdapterOnOnItemClick;
+                StickerAdapter.OnItemClick += StickerAdapterOnItemClick;
 
                 return TabPage;
             }
@@ -74,7 +74,7 @@ namespace BriteRio.Resources.Activities.StickersFragments
             }
         }
 
-        private void StickerAdapterOnOnItemClick(object sender, AdapterClickEvents adapterClickEvents)
+        private void StickerAdapterOnItemClick(object sender, AdapterClickEvents adapterClickEvents)
         {
             try
             {
