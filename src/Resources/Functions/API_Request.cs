@@ -70,7 +70,7 @@ namespace BriteRio.Resources.Functions
 
         public static string API_Delete_Story = Settings.WebsiteUrl + "/app_api.php?application=phone&type=delete_story";
 
-        //######## Twilli Urls Calls 
+        //######## Twilio Urls Calls 
         public static string API_Send_Video_Call_Answer = Settings.WebsiteUrl + "/app_api.php?application=phone&type=video_call_answer";
         public static string API_Create_Video_Call_Answer = Settings.WebsiteUrl + "/app_api.php?application=phone&type=create_video_call";
         public static string API_Check_For_Video_Answer = Settings.WebsiteUrl + "/app_api.php?application=phone&type=check_for_answer";
@@ -114,9 +114,7 @@ namespace BriteRio.Resources.Functions
                 if (api_status == "200")
                 {
                     // Convert Node to JObject
-                    var Config = JObject.FromObject(json["config"]);
-
-                    return Config;
+                    return JObject.FromObject(json["config"]);
                 }
 
                 return null;
@@ -222,15 +220,11 @@ namespace BriteRio.Resources.Functions
         {
             try
             {
-                client = new RestClient();
-
                 Session = IMethods.Fun_String.RandomString(70);
                 client = new RestClient();
                 client.BaseUrl = new Uri(Settings.WebsiteUrl);
 
-                var request = new RestRequest();
-
-                request = new RestRequest(API_user_registration, Method.POST);
+                var request = new RestRequest(API_user_registration, Method.POST);
                 request.AddParameter("username", username);
                 request.AddParameter("password", password);
                 request.AddParameter("confirm_password", confirm_password);
@@ -350,8 +344,7 @@ namespace BriteRio.Resources.Functions
                 string api_status = json["api_status"].ToString();
                 if (api_status == "200")
                 {
-                    var Usersinfo = JObject.FromObject(json["user_data"]);
-                    return Usersinfo;
+                    return JObject.FromObject(json["user_data"]);
                 }
                 return null;
             }
@@ -382,9 +375,9 @@ namespace BriteRio.Resources.Functions
                 string api_status = json["api_status"].ToString();
                 if (api_status == "200")
                 {
-                    var Usersinfo = JObject.Parse(value).SelectToken("stories");
+                    var stories = JObject.Parse(value).SelectToken("stories");
 
-                    var info = JArray.Parse(Usersinfo.ToString());
+                    var info = JArray.Parse(stories.ToString());
                     return info;
                 }
                 return null;
@@ -467,7 +460,7 @@ namespace BriteRio.Resources.Functions
             }
         }
 
-        // blocked user shit
+        // get blocked users
         public static async Task<JArray> Get_blocked_Users_Async()
         {
             try
@@ -486,10 +479,10 @@ namespace BriteRio.Resources.Functions
                 string api_status = json["api_status"].ToString();
                 if (api_status == "200")
                 {
-                    var search = JObject.Parse(content).SelectToken("blocked_users");
-                    var searchinfo = JArray.Parse(search.ToString());
+                    var blocked = JObject.Parse(content).SelectToken("blocked_users");
+                    var blockedUsers = JArray.Parse(blocked.ToString());
 
-                    return searchinfo;
+                    return blockedUsers;
                 }
                 return null;
             }
@@ -560,8 +553,8 @@ namespace BriteRio.Resources.Functions
 
                     if (api_status == "200")
                     {
-                        var Usersinfo = JObject.Parse(value).SelectToken("messages");
-                        var info = JArray.Parse(Usersinfo.ToString());
+                        var messages = JObject.Parse(value).SelectToken("messages");
+                        var info = JArray.Parse(messages.ToString());
 
                         return info;
                     }
@@ -605,8 +598,8 @@ namespace BriteRio.Resources.Functions
 
                     if (api_status == "200")
                     {
-                        var Usersinfo = JObject.Parse(value).SelectToken("messages");
-                        var info = JArray.Parse(Usersinfo.ToString());
+                        var messages = JObject.Parse(value).SelectToken("messages");
+                        var info = JArray.Parse(messages.ToString());
                         return info;
                     }
 
@@ -677,8 +670,8 @@ namespace BriteRio.Resources.Functions
                     string api_status = json["api_status"].ToString();
                     if (api_status == "200")
                     {
-                        var Usersinfo = JObject.Parse(value).SelectToken("messages");
-                        var info = JArray.Parse(Usersinfo.ToString());
+                        var messages = JObject.Parse(value).SelectToken("messages");
+                        var info = JArray.Parse(messages.ToString());
                         return info;
                     }
                     return null;
@@ -786,9 +779,9 @@ namespace BriteRio.Resources.Functions
                     string errors_id = "";
                     var errors = JObject.Parse(content).SelectToken("errors");
                     var info = JArray.Parse(errors.ToString());
-                    foreach (var combos in info)
+                    foreach (var error in info)
                     {
-                        errors_id = combos.ToString();
+                        errors_id = error.ToString();
                     }
 
                     return errors_id;
@@ -861,9 +854,8 @@ namespace BriteRio.Resources.Functions
                 {
                     //Convert Node to JObject                 
                     var errors = JObject.FromObject(json["errors"]);
-                    var errors_msg = errors["error_text"].ToString();
 
-                    return errors_msg;
+                    return errors["error_text"].ToString();
 
                 }
             }
@@ -933,8 +925,7 @@ namespace BriteRio.Resources.Functions
                 string api_status = json["api_status"].ToString();
                 if (api_status == "200")
                 {
-                    string url = json["url"].ToString();
-                    return url;
+                    return json["url"].ToString();
                 }
                 else
                 {
@@ -968,7 +959,7 @@ namespace BriteRio.Resources.Functions
                 string api_status = json["status"].ToString();
                 if (api_status == "200")
                 {
-                    Call_User CallAnswer = new Call_User
+                    return new Call_User
                     {
                         access_token = json["access_token"].ToString(),
                         access_token_2 = json["access_token_2"].ToString(),
@@ -976,8 +967,6 @@ namespace BriteRio.Resources.Functions
                         room_name = json["room_name"].ToString(),
                         type = "Twilio_video_call"
                     };
-
-                    return CallAnswer;
                 }
                 return null;
             }
@@ -1009,8 +998,7 @@ namespace BriteRio.Resources.Functions
                 string api_status = json["api_status"].ToString();
                 if (api_status == "200")
                 {
-                    string CallStatus = json["call_status"].ToString();
-                    return CallStatus;
+                    return json["call_status"].ToString();
                 }
                 return "400";
             }
@@ -1044,8 +1032,7 @@ namespace BriteRio.Resources.Functions
                 string api_status = json["api_status"].ToString();
                 if (api_status == "200")
                 {
-                    string url = json["url"].ToString();
-                    return url;
+                    return json["url"].ToString();
                 }
                 else
                 {
@@ -1079,7 +1066,7 @@ namespace BriteRio.Resources.Functions
                 string api_status = json["status"].ToString();
                 if (api_status == "200")
                 {
-                    Call_User CallAnswer = new Call_User
+                    return new Call_User
                     {
                         access_token = json["access_token"].ToString(),
                         access_token_2 = json["access_token_2"].ToString(),
@@ -1087,8 +1074,6 @@ namespace BriteRio.Resources.Functions
                         room_name = json["room_name"].ToString(),
                         type = "Twilio_audio_call"
                     };
-
-                    return CallAnswer;
                 }
                 return null;
             }
@@ -1152,8 +1137,7 @@ namespace BriteRio.Resources.Functions
                 string api_status = json["api_status"].ToString();
                 if (api_status == "200")
                 {
-                    string CallStatus = json["call_status"].ToString();
-                    return CallStatus;
+                    return json["call_status"].ToString();
                 }
                 return "400";
             }
@@ -1185,14 +1169,12 @@ namespace BriteRio.Resources.Functions
                 string api_status = json["status"].ToString();
                 if (api_status == "200")
                 {
-                    Call_User CallAnswer = new Call_User
+                    return new Call_User
                     {
                         id = json["id"].ToString(),
                         room_name = json["room_name"].ToString(),
                         type = call_type
                     };
-
-                    return CallAnswer;
                 }
                 return null;
             }
@@ -1207,7 +1189,7 @@ namespace BriteRio.Resources.Functions
 
         #region Attached File 
 
-        public static async Task<string> CreateStory_Async(string Title, string Discription, string File_Path,string Story_type)
+        public static async Task<string> CreateStory_Async(string Title, string Description, string File_Path,string Story_type)
         {
             try
             {
@@ -1216,7 +1198,7 @@ namespace BriteRio.Resources.Functions
                         new KeyValuePair<string, string>("user_id", User_id),
                         new KeyValuePair<string, string>("s", Session),
                         new KeyValuePair<string, string>("title", Title),
-                        new KeyValuePair<string, string>("description", Discription),
+                        new KeyValuePair<string, string>("description", Description),
                         new KeyValuePair<string, string>("file_type", Story_type),
                     };
 
@@ -1225,10 +1207,9 @@ namespace BriteRio.Resources.Functions
                 var filename = File_Path.Split('/').Last();
                 string ext = filename.Split('.').Last();
 
-                var bytes = System.IO.File.ReadAllBytes(File_Path);
-                string EndType = (MimeTypeMap.GetMimeType(ext));
+                string mediaType = MimeTypeMap.GetMimeType(ext);
                 var fileContent = new StreamContent(fileStream);
-                fileContent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue(EndType);
+                fileContent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue(mediaType);
                 fileContent.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data")
                 {
                     Name = "image",
@@ -1259,7 +1240,6 @@ namespace BriteRio.Resources.Functions
             }
             catch (Exception e)
             {
-                string w = e.ToString();
                 return "Error";
             }
 
@@ -1313,8 +1293,8 @@ namespace BriteRio.Resources.Functions
                 string api_status = json["api_status"].ToString();
                 if (api_status == "200")
                 {
-                    var Usersinfo = JObject.Parse(value).SelectToken("messages");
-                    var info = JArray.Parse(Usersinfo.ToString());
+                    var messages = JObject.Parse(value).SelectToken("messages");
+                    var info = JArray.Parse(messages.ToString());
                     MessageController.UpdatelastIdMessage(info, filepath);
                     return "200";
                 }
@@ -1322,7 +1302,6 @@ namespace BriteRio.Resources.Functions
             }
             catch (Exception e)
             {
-                var s = e.ToString();
                 return "Error";
             }
 
@@ -1346,7 +1325,6 @@ namespace BriteRio.Resources.Functions
                 using var fileStream = File.OpenRead(File_Path);
                 var bytes = File.ReadAllBytes(File_Path);
                 var filename = File_Path.Split('/').Last();
-                var file = filename.Split('.').Last();
 
                 var mediaType = IMethods.MimeType.GetMimeType(bytes , File_Path);
                 var fileContent = new StreamContent(fileStream);
@@ -1376,8 +1354,8 @@ namespace BriteRio.Resources.Functions
                 string api_status = json["api_status"].ToString();
                 if (api_status == "200")
                 {
-                    var Usersinfo = JObject.Parse(value).SelectToken("messages");
-                    var info = JArray.Parse(Usersinfo.ToString());
+                    var messages = JObject.Parse(value).SelectToken("messages");
+                    var info = JArray.Parse(messages.ToString());
 
                     MessageController.UpdatelastIdMessage(info, filepath);
                     return "200";
@@ -1386,7 +1364,6 @@ namespace BriteRio.Resources.Functions
             }
             catch (Exception e)
             {
-                var s = e.ToString();
                 return "Error";
             }
 
