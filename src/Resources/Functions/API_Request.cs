@@ -169,12 +169,9 @@ namespace BriteRio.Resources.Functions
                 request.AddParameter("s", Session);
 
                 cancellationTokenSource = new CancellationTokenSource();
-                var response2 = await client.ExecuteTaskAsync(request, cancellationTokenSource.Token);
+                var loginResponse = await client.ExecuteTaskAsync(request, cancellationTokenSource.Token);
 
-                var content2 = response2.Content;
-                var json2 = JsonConvert.DeserializeObject<Dictionary<string, object>>(content2);
-
-                return json2;
+                return JsonConvert.DeserializeObject<Dictionary<string, object>>(loginResponse.Content);
             }
             catch (Exception e)
             {
