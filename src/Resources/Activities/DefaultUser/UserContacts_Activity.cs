@@ -271,9 +271,9 @@ namespace BriteRio.Resources.Activities.DefaultUser
                 }
                 else
                 {
-                    var contact = await API_Request.Get_users_friends_Async(Aftercontact);
+                    var usersContacts = await API_Request.Get_users_friends_Async(Aftercontact);
 
-                    if (contact == null)
+                    if (usersContacts == null)
                     {
                         ContactsRecyler.Visibility = ViewStates.Gone;
                         usercontacts_Empty.Visibility = ViewStates.Visible;
@@ -281,7 +281,7 @@ namespace BriteRio.Resources.Activities.DefaultUser
 
                     else
                     {
-                        foreach (var users in from users in contact
+                        foreach (var users in from users in usersContacts
                                               let dataUser = JObject.FromObject(users)
                                               let user_id = dataUser["user_id"]?.ToString() ?? ""
                                               where !string.IsNullOrEmpty(user_id)
